@@ -42,6 +42,8 @@ public class ContinueController : LayoutController
 
         //  内部保存にしているセーブデータを削除
         PlayerPrefs.DeleteAll();
+        UserData.selectStage = 1;
+        UserData.SetInt("LatestStageNumber", 1);
 
         ChangeScene("MangaScene");
     }

@@ -146,6 +146,10 @@ public class MenuManager : LayoutController {
 	}
 
 	private void OpenPopupShowMovie () {
+		if (!IronSource.Agent.isRewardedVideoAvailable ()) {
+			OpenPopupNoMovie ();
+			return;
+		}
 		var popupImage = (GameObject)Instantiate(Resources.Load("Prefabs/Popup/Popup_ShowMovie")) as GameObject;
 		popupImage.transform.SetParent(popup.transform, false);
 	}

@@ -84,6 +84,11 @@ public class TitleManager : LayoutController {
 		}
 	}
 
+	public void OpenPopupContinue () {
+		var popupImage = (GameObject)Instantiate(Resources.Load("Prefabs/Popup/Popup_Continue")) as GameObject;
+		popupImage.transform.SetParent(popup.transform, false);
+	}
+
 	public void OpenPopupReview () {
 		var popupImage = (GameObject)Instantiate(Resources.Load("Prefabs/Popup/Popup_Review")) as GameObject;
 		popupImage.transform.SetParent(popup.transform, false);

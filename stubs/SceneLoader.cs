@@ -6,8 +6,8 @@
 //   !                     starts inactive
 //   pos=x,y,z             local position
 //   +Type                 adds a component (simple class name)
-//   field=value           sets a field of the last component: 12, 0.5, true, "text", @Path (an
-//                         object, or its component of the field's type), [a,b], #Name (a blank
+//   field=value           sets a field of the last component: 12, 0.5, true, "text", @Root/Path (an
+//                         object under a top object of the file, or its component of the field's type), [a,b], #Name (a blank
 //                         sprite), #Name*N (N blank sprites Name0..)
 //   click=Type.Method(arg) the button's handler, on the nearest component of Type
 //   on.Trigger=t:Method,..  the animator's events for that trigger, sent t seconds after it
@@ -109,8 +109,8 @@ namespace UnityEngine
             if (value.StartsWith("@"))
             {
                 var parts = value.Substring(1).Split('/', 2);
-                var go = parts.Length == 1 ? top : top.transform.Find(parts[1]).gameObject;
-                if (parts[0] != top.name) go = Engine.AllObjects().First(o => o.transform.parent == null && o.name == parts[0]).transform.Find(parts[1])?.gameObject ?? go;
+                var root = parts[0] == top.name ? top : Engine.AllObjects().First(o => o.transform.parent == null && o.name == parts[0]);
+                var go = parts.Length == 1 ? root : root.transform.Find(parts[1]).gameObject;
                 return type == typeof(GameObject) ? go : go.GetComponent(type);
             }
             if (type == typeof(Vector3)) return Vector(value);

@@ -95,7 +95,13 @@ namespace UnityEngine
 
     public class Object
     {
-        public string name;
+        string ownName;
+        /// <summary>A component's name is its object's name.</summary>
+        public string name
+        {
+            get => this is Component c && c.gameObject != null ? c.gameObject.name : ownName;
+            set { if (this is Component c && c.gameObject != null) c.gameObject.name = value; else ownName = value; }
+        }
         internal bool destroyed;
 
         public static bool operator ==(Object a, Object b)
