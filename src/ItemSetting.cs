@@ -405,6 +405,377 @@ public class ItemSetting : MonoBehaviour {
 		/// language.
 		/// </summary>
 		public Dictionary<int, ItemSettingBase>	itemSetting_Overseas = new Dictionary<int, ItemSettingBase>()  {
+
+			{1, new ItemSettingBase {
+					itemNumber = 1,
+					itemName = "Key",
+					itemText = string.Empty,
+					face = string.Empty,
+					isSynthesis = false,
+					synthesisNumber = -1,
+					completionNumber = -1,
+				}
+			},
+			{2, new ItemSettingBase {
+					itemNumber = 2,
+					itemName = "Step stool",
+					itemText = string.Empty,
+					face = string.Empty,
+					isSynthesis = false,
+					synthesisNumber = -1,
+					completionNumber = -1,
+				}
+			},
+			{3, new ItemSettingBase {
+					itemNumber = 3,
+					itemName = "Octopus",
+					itemText = string.Empty,
+					face = string.Empty,
+					isSynthesis = false,
+					synthesisNumber = -1,
+					completionNumber = -1,
+				}
+			},
+			{4, new ItemSettingBase {
+					itemNumber = 4,
+					itemName = "Takoyaki",
+					itemText = string.Empty,
+					face = string.Empty,
+					isSynthesis = false,
+					synthesisNumber = -1,
+					completionNumber = -1,
+				}
+			},
+			{5, new ItemSettingBase {
+					itemNumber = 5,
+					itemName = "Bread",
+					itemText = string.Empty,
+					face = string.Empty,
+					isSynthesis = true,
+					synthesisNumber = 12,
+					completionNumber = 13,
+				}
+			},
+			{6, new ItemSettingBase {
+					itemNumber = 6,
+					itemName = "Bread",
+					itemText = string.Empty,
+					face = string.Empty,
+					isSynthesis = false,
+					synthesisNumber = -1,
+					completionNumber = -1,
+				}
+			},
+			{7, new ItemSettingBase {
+					itemNumber = 7,
+					itemName = "Bread",
+					itemText = string.Empty,
+					face = string.Empty,
+					isSynthesis = false,
+					synthesisNumber = -1,
+					completionNumber = -1,
+				}
+			},
+			{8, new ItemSettingBase {
+					itemNumber = 8,
+					itemName = "Bread",
+					itemText = string.Empty,
+					face = string.Empty,
+					isSynthesis = false,
+					synthesisNumber = -1,
+					completionNumber = -1,
+				}
+			},
+			{9, new ItemSettingBase {
+					itemNumber = 9,
+					itemName = "Glue",
+					itemText = string.Empty,
+					face = string.Empty,
+					isSynthesis = true,
+					synthesisNumber = 10,
+					completionNumber = 11,
+				}
+			},
+			{10, new ItemSettingBase {
+					itemNumber = 10,
+					itemName = "Thing the cat broke",
+					itemText = string.Empty,
+					face = string.Empty,
+					isSynthesis = true,
+					synthesisNumber = 9,
+					completionNumber = 11,
+				}
+			},
+			{11, new ItemSettingBase {
+					itemNumber = 11,
+					itemName = "Shrine item",
+					itemText = string.Empty,
+					face = string.Empty,
+					isSynthesis = false,
+					synthesisNumber = -1,
+					completionNumber = -1,
+				}
+			},
+			{12, new ItemSettingBase {
+					itemNumber = 12,
+					itemName = "500 yen",
+					itemText = string.Empty,
+					face = string.Empty,
+					isSynthesis = false,
+					synthesisNumber = 5,
+					completionNumber = 13,
+				}
+			},
+			{13, new ItemSettingBase {
+					itemNumber = 13,
+					itemName = "Rust remover spray",
+					itemText = string.Empty,
+					face = string.Empty,
+					isSynthesis = false,
+					synthesisNumber = -1,
+					completionNumber = -1,
+				}
+			},
+			{14, new ItemSettingBase {
+					itemNumber = 14,
+					itemName = "Pogo stick",
+					itemText = string.Empty,
+					face = string.Empty,
+					isSynthesis = false,
+					synthesisNumber = -1,
+					completionNumber = -1,
+				}
+			},
+			{15, new ItemSettingBase {
+					itemNumber = 15,
+					itemName = "Honey",
+					itemText = string.Empty,
+					face = string.Empty,
+					isSynthesis = false,
+					synthesisNumber = -1,
+					completionNumber = -1,
+				}
+			},
+			{16, new ItemSettingBase {
+					itemNumber = 16,
+					itemName = "Toilet paper",
+					itemText = string.Empty,
+					face = string.Empty,
+					isSynthesis = false,
+					synthesisNumber = -1,
+					completionNumber = -1,
+				}
+			},
+			{17, new ItemSettingBase {
+					itemNumber = 17,
+					itemName = "Wine",
+					itemText = string.Empty,
+					face = string.Empty,
+					isSynthesis = false,
+					synthesisNumber = -1,
+					completionNumber = -1,
+				}
+			},
+			{18, new ItemSettingBase {
+					itemNumber = 18,
+					itemName = "Cloth",
+					itemText = string.Empty,
+					face = string.Empty,
+					isSynthesis = false,
+					synthesisNumber = -1,
+					completionNumber = -1,
+				}
+			},
+			{19, new ItemSettingBase {
+					itemNumber = 19,
+					itemName = "Plastic tank",
+					itemText = string.Empty,
+					face = string.Empty,
+					isSynthesis = false,
+					synthesisNumber = -1,
+					completionNumber = -1,
+				}
+			},
+			{20, new ItemSettingBase {
+					itemNumber = 20,
+					itemName = "Plastic tank of water",
+					itemText = string.Empty,
+					face = string.Empty,
+					isSynthesis = false,
+					synthesisNumber = -1,
+					completionNumber = -1,
+				}
+			},
+			{21, new ItemSettingBase {
+					itemNumber = 21,
+					itemName = "Shovel",
+					itemText = string.Empty,
+					face = string.Empty,
+					isSynthesis = false,
+					synthesisNumber = -1,
+					completionNumber = -1,
+				}
+			},
+			{22, new ItemSettingBase {
+					itemNumber = 22,
+					itemName = "Binoculars",
+					itemText = string.Empty,
+					face = string.Empty,
+					isSynthesis = false,
+					synthesisNumber = -1,
+					completionNumber = -1,
+				}
+			},
+			{23, new ItemSettingBase {
+					itemNumber = 23,
+					itemName = "Key",
+					itemText = string.Empty,
+					face = string.Empty,
+					isSynthesis = false,
+					synthesisNumber = -1,
+					completionNumber = -1,
+				}
+			},
+			{24, new ItemSettingBase {
+					itemNumber = 24,
+					itemName = "Fishing rod",
+					itemText = string.Empty,
+					face = string.Empty,
+					isSynthesis = true,
+					synthesisNumber = 27,
+					completionNumber = 28,
+				}
+			},
+			{25, new ItemSettingBase {
+					itemNumber = 25,
+					itemName = "Empty can",
+					itemText = string.Empty,
+					face = string.Empty,
+					isSynthesis = false,
+					synthesisNumber = -1,
+					completionNumber = -1,
+				}
+			},
+			{26, new ItemSettingBase {
+					itemNumber = 26,
+					itemName = "Rubber boot",
+					itemText = string.Empty,
+					face = string.Empty,
+					isSynthesis = false,
+					synthesisNumber = -1,
+					completionNumber = -1,
+				}
+			},
+			{27, new ItemSettingBase {
+					itemNumber = 27,
+					itemName = "Legendary fishhook",
+					itemText = string.Empty,
+					face = string.Empty,
+					isSynthesis = true,
+					synthesisNumber = 24,
+					completionNumber = 28,
+				}
+			},
+			{28, new ItemSettingBase {
+					itemNumber = 28,
+					itemName = "Legendary fishing rod",
+					itemText = string.Empty,
+					face = string.Empty,
+					isSynthesis = false,
+					synthesisNumber = -1,
+					completionNumber = -1,
+				}
+			},
+			{29, new ItemSettingBase {
+					itemNumber = 29,
+					itemName = "Apple",
+					itemText = string.Empty,
+					face = string.Empty,
+					isSynthesis = false,
+					synthesisNumber = -1,
+					completionNumber = -1,
+				}
+			},
+			{30, new ItemSettingBase {
+					itemNumber = 30,
+					itemName = "Milk",
+					itemText = string.Empty,
+					face = string.Empty,
+					isSynthesis = false,
+					synthesisNumber = -1,
+					completionNumber = -1,
+				}
+			},
+			{31, new ItemSettingBase {
+					itemNumber = 31,
+					itemName = "Flour",
+					itemText = string.Empty,
+					face = string.Empty,
+					isSynthesis = false,
+					synthesisNumber = -1,
+					completionNumber = -1,
+				}
+			},
+			{32, new ItemSettingBase {
+					itemNumber = 32,
+					itemName = "Conch shell",
+					itemText = string.Empty,
+					face = string.Empty,
+					isSynthesis = false,
+					synthesisNumber = -1,
+					completionNumber = -1,
+				}
+			},
+			{33, new ItemSettingBase {
+					itemNumber = 33,
+					itemName = "Butter",
+					itemText = string.Empty,
+					face = string.Empty,
+					isSynthesis = false,
+					synthesisNumber = -1,
+					completionNumber = -1,
+				}
+			},
+			{34, new ItemSettingBase {
+					itemNumber = 34,
+					itemName = "Apple pie",
+					itemText = string.Empty,
+					face = string.Empty,
+					isSynthesis = false,
+					synthesisNumber = -1,
+					completionNumber = -1,
+				}
+			},
+			{35, new ItemSettingBase {
+					itemNumber = 35,
+					itemName = "Cat repellent spray",
+					itemText = string.Empty,
+					face = string.Empty,
+					isSynthesis = false,
+					synthesisNumber = -1,
+					completionNumber = -1,
+				}
+			},
+			{36, new ItemSettingBase {
+					itemNumber = 36,
+					itemName = "Medicine",
+					itemText = string.Empty,
+					face = string.Empty,
+					isSynthesis = false,
+					synthesisNumber = -1,
+					completionNumber = -1,
+				}
+			},
+			{37, new ItemSettingBase {
+					itemNumber = 37,
+					itemName = "Ladder lottery",
+					itemText = string.Empty,
+					face = string.Empty,
+					isSynthesis = false,
+					synthesisNumber = -1,
+					completionNumber = -1,
+				}
+			},
 	};
 
 

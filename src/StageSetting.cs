@@ -228,7 +228,216 @@ public class StageSetting : MonoBehaviour
     /// </summary>
     public static Dictionary<int, StageSettingBase> stageSetting_Overseas = new Dictionary<int, StageSettingBase>()
     {
-
+        {
+            1,
+            new StageSettingBase()
+            {
+            stageNumber = 1,
+            shopNumber = 1,
+            request = "Please bring me a desk, meow",
+            hint = "There is more than one room.",
+            answer = "It's in the room next door.",
+            clear = "Thank you, meow~",
+            breadName = "Bread 1",
+            breadDescription = "This is the description of Bread 1"
+            }
+        },
+        {
+            2,
+            new StageSettingBase()
+            {
+            stageNumber = 2,
+            shopNumber = 2,
+            request = "Please bring me a paper fan, meow",
+            hint = "There is a key under the fruit basket on the desk.",
+            answer = "Get the step stool from the storehouse outside and use it in front of the fridge to open the high shelf.",
+            clear = "I smell success, meow~",
+            breadName = "Bread 2",
+            breadDescription = "This is the description of Bread 2"
+            }
+        },
+        {
+            3,
+            new StageSettingBase()
+            {
+            stageNumber = 3,
+            shopNumber = 2,
+            request = "Please find Mr. Mouse, meow",
+            hint = "Mr. Mouse is in the park. He seems to want takoyaki.",
+            answer = "The octopus is in the grass next to the toilet.",
+            clear = "I'm bad at thinking, meow~",
+            breadName = "Bread 3",
+            breadDescription = "This is the description of Bread 3"
+            }
+        },
+        {
+            4,
+            new StageSettingBase()
+            {
+            stageNumber = 4,
+            shopNumber = 3,
+            request = "Please give samples to 4 people, meow",
+            hint = "The thing the cat in front of the shrine broke can be fixed with the glue on the desk in the room.",
+            answer = "Give bread to 'the cat in front of the shrine', 'the old lady at the shop' and 'the cat in the trash can', and a cat will appear in front of the gate on the sea side.",
+            clear = "No sneaking bites, meow~",
+            breadName = "Bread 4",
+            breadDescription = "This is the description of Bread 4"
+            }
+        },
+        {
+            5,
+            new StageSettingBase()
+            {
+            stageNumber = 5,
+            shopNumber = 4,
+            request = "Please bring me the hammer from the storehouse, meow",
+            hint = "The shop has rust remover spray. Solve the puzzle of the piggy bank in the room and buy it.",
+            answer = "The answer to the puzzle is the number of flowers in front of the storehouse: 'Red: 2', 'Blue: 1', 'Yellow: 3'.",
+            clear = "Even a cat can use a hammer, meow",
+            breadName = "Bread 5",
+            breadDescription = "This is the description of Bread 5"
+            }
+        },
+        {
+            6,
+            new StageSettingBase()
+            {
+            stageNumber = 6,
+            shopNumber = 5,
+            request = "Please find the parasol, meow",
+            hint = "There is a pogo stick behind the bench next to the trash can. Give it to the cat lying next to the trampoline.",
+            answer = "The fence puzzle is about how high the cats jump. Set the buttons to 'Red: top', 'Blue: bottom', 'Green: middle'.",
+            clear = "Can you fly with a parasol, meow?",
+            breadName = "Bread 6",
+            breadDescription = "This is the description of Bread 6"
+            }
+        },
+        {
+            7,
+            new StageSettingBase()
+            {
+            stageNumber = 7,
+            shopNumber = 6,
+            request = "Please go and get help, meow",
+            hint = "There is a strong-looking cat in the toilet, but it seems to want toilet paper. Solve the puzzle of the shelf the piggy bank is on. The talk of the cat in the trash can and the cat at the shrine, and the letter in the fruit basket in the room, are the hints.",
+            answer = "Open the sink door to get the honey. Use it on the hole in the tree at the shrine. The size of the insects that gather is the answer. There are 4 sizes, so set them in the order (largest) ▲, ■, ★, ● (smallest).",
+            clear = "I was a bad cat back in the day too, meow~",
+            breadName = "Bread 7",
+            breadDescription = "This is the description of Bread 7"
+            }
+        },
+        {
+            8,
+            new StageSettingBase()
+            {
+            stageNumber = 8,
+            shopNumber = 7,
+            request = "Please buy an apron, meow",
+            hint = "At the pier there is a cat looking for wine. The cat in the trash can has it, so get it and hand it over. For the puzzle of the wooden box in front of the beach fence, look at the colors of the frames.",
+            answer = "From the colors of the wine bottles and the frames, the answer is '1735'. Give the cloth to the old lady at the shop.",
+            clear = "I've always dreamed of a chef's hat, meow",
+            breadName = "Bread 8",
+            breadDescription = "This is the description of Bread 8"
+            }
+        },
+        {
+        9,
+        new StageSettingBase()
+            {
+            stageNumber = 9,
+            shopNumber = 8,
+            request = "Please find the car key, meow",
+            hint = "The key is in the park drain, but you can't get it right away. For the puzzle of the trash can in front of the beach fence, pay attention to what the cats say.",
+            answer = "A cat says the water is shut off until 8:15 at night. Read the letters of the puzzle upside down to get 'pm'. The answer, from the left, is '5180'. Get the plastic tank and use it on the sea. Then use the plastic tank of seawater on the drain.",
+            clear = "My feet can't reach the gas pedal...",
+            breadName = "Bread 9",
+            breadDescription = "This is the description of Bread 9"
+            }
+        },
+        {
+        10,
+        new StageSettingBase()
+            {
+            stageNumber = 10,
+            shopNumber = 9,
+            request = "I want some paint, meow",
+            hint = "Talk to the black cat at the pier. The 'three footsteps' of the cat in the trash can are the cat's footprints on the beach. There is a shovel on the beach, so get it and try digging.",
+            answer = "Get the binoculars from the guardian dog's mouth and use them on the airship behind the takoyaki stand. The answer to the sink puzzle in the room is 'zebra'. Use the shovel under the cactus in the yard to get the key. Give it to the black cat at the pier.",
+            clear = "I feel like an artist, meow",
+            breadName = "Bread 10",
+            breadDescription = "This is the description of Bread 10"
+            }
+        },
+        {
+        11,
+        new StageSettingBase()
+            {
+            stageNumber = 11,
+            shopNumber = 10,
+            request = "Please catch a fish in the sea, meow",
+            hint = "The fishing rod is in the toilet. Fish at the pier. The fishing rod can be used as many times as you like.",
+            answer = "Fish twice with the fishing rod. The second time you get a rubber boot, so give it to the cat on the beach. Combine the 'legendary fishhook' with the 'fishing rod' to make the legendary fishing rod, and fish with it.",
+            clear = "When it comes to fishing, I prefer diving in, meow",
+            breadName = "Bread 11",
+            breadDescription = "This is the description of Bread 11"
+            }
+        },
+        {
+        12,
+        new StageSettingBase()
+            {
+            stageNumber = 12,
+            shopNumber = 10,
+            request = "Catch the seagull, meow!",
+            hint = "Tap the seagull in front of the shop and it flies off toward the park. It hides in all sorts of places, so look for it.",
+            answer = "(1) The bushes next to the toilet (2) The hole in the tree behind the bench (3) The bottom of the takoyaki stand (4) For the flock of seagulls, around the bottom right",
+            clear = "Back when I walked on four legs, I could move fast, meow",
+            breadName = "Bread 12",
+            breadDescription = "This is the description of Bread 12"
+            }
+        },
+        {
+        13,
+        new StageSettingBase()
+            {
+            stageNumber = 13,
+            shopNumber = 11,
+            request = "Please buy some spice, meow",
+            hint = "In this stage you gather the ingredients for an apple pie. The recipe is stuck on the fridge in the room. Use the ingredients you gather on the bowl on top of the oven. The hint for the puzzle of the sink door is the place with the park toilet.",
+            answer = "(1) 'Apple': the fruit basket in the room (2) 'Flour': the takoyaki stand (3) 'Honey': inside the sink in the room. The answer to the puzzle, from the left, is 'Blue, Yellow, Red' (4) 'Butter': get the 'conch shell' from the beach and use it at the shrine, and a cat comes out. Give it the 'milk' from the fridge.",
+            clear = "With curry, I like naan better, meow",
+            breadName = "Bread 13",
+            breadDescription = "This is the description of Bread 13"
+            }
+        },
+        {
+        14,
+        new StageSettingBase()
+            {
+            stageNumber = 14,
+            shopNumber = 11,
+            request = "I want a big pot, meow",
+            hint = "Save the turtle on the beach. The hints for the shrine puzzle are in what the takoyaki stand and the cats say.",
+            answer = "The answer to the shrine puzzle is 'the left cat is red', 'the middle cat is yellow', 'the right cat is black'. Use the cat repellent spray on the bad cats. The answer to the puzzle of the changing painting is 'shrimp'. Enter it in the box at the shop.",
+            clear = "My tongue still can't take hot food, meow",
+            breadName = "Bread 14",
+            breadDescription = "This is the description of Bread 14"
+            }
+        },
+        {
+        15,
+        new StageSettingBase()
+            {
+            stageNumber = 15,
+            shopNumber = 12,
+            request = "Please catch the thief, meow",
+            hint = "Talk to the cat in the trash can to get a 'ladder lottery'. Talk to all sorts of cats.",
+            answer = "Read the code words in the cats' talk in the order of the ladder lottery numbers to get 'KOMAINU HACHI KAI' (guardian dog, 8 times). Tap the guardian dog in front of the shrine 8 times.",
+            clear = "I love the sound of 'great detective', meow",
+            breadName = "Bread 15",
+            breadDescription = "This is the description of Bread 15"
+            }
+        },
     };
 
     /// <summary>

@@ -63,8 +63,6 @@ public class TutorialStoryController : LayoutController
 
     void Finish()
     {
-        // Marks the tutorial as done before the popup is destroyed.
-        UserData.SetFlag("TutorialFinish", true);
         Hide();
     }
 }
