@@ -27,5 +27,9 @@ static class Play
         return output;
     }
 
+    /// <summary>From the title of a returning player, through the stage comic and the story, into the game.</summary>
+    public static readonly string ToGame = "tap ButtonStart; tap ButtonStory; tap ButtonNext; tap ButtonNext; "
+        + string.Concat(System.Linq.Enumerable.Repeat("tap StoryTextArea; ", 12)) + "tap ButtonOK";
+
     public static string NewSave() => Path.GetTempFileName();
 }
