@@ -40,7 +40,7 @@ static class Program
                     break;
                 case "wait": Run(float.Parse(arg, System.Globalization.CultureInfo.InvariantCulture)); break;
                 case "show": Show(); break;
-                case "pause": Engine.Pause(true); Run(0.1f); break;
+                case "pause": Engine.Pause(true); break;
                 case "resume": Engine.Pause(false); Run(1f); break;
                 case "quit": return;
                 case "": case "#": break;
