@@ -1,3 +1,4 @@
+using System.Linq;
 using Xunit;
 
 public class GameTests
@@ -41,5 +42,17 @@ public class GameTests
         Assert.Contains("[RequestText] Please bring me a desk, meow", output);
         Assert.Contains("[Text] It's a piggy bank", output);
         Assert.Contains("[ClearText] Thank you, meow~", output);
+    }
+
+    [Fact]
+    public void TutorialThenArrowsRoundTheRoomsContinuedTextAndBackFromTheMenu()
+    {
+        var moves = "tap Door; tap DownButton; tap BuchiCat; tap TextArea; tap RecycleShop; tap DownButton; tap ArrowLeft; tap RightButton; tap LeftButton; tap LeftButton; tap MenuButton; tap ButtonBack";
+        var output = Play.Run(Play.ToGame + "; show; tap Tutorial1; tap Tutorial2; " + moves.Replace("; ", "; wait 1; show; ") + "; show",
+            "LatestStageNumber=15 ShowTutorialStory=1");
+        var rooms = output.Split('\n').Where(l => l.StartsWith("tap: ")).Select(l => l.Split(' ')[1].TrimEnd(',')).ToArray();
+        Assert.Equal(new[] { "ShelfDoor1", "Cactus", "ArrowDown", "ArrowDown", "ArrowDown", "ClotheRed", "ArrowDown", "ArrowDown", "ClerkBody", "ArrowDown", "TempleDoorClose", "ButtonBack", "TempleDoorClose" }, rooms);
+        Assert.Contains("Tutorial1", output.Split('\n').First(l => l.StartsWith("tap: ")));
+        Assert.Contains("[Text] あんな見た目なのに意外と情けないにゃ？", output);
     }
 }
