@@ -14,6 +14,18 @@ public class Stages2To5Tests
     }
 
     [Fact]
+    public void StageThreeOctopusFromTheToiletGrassBuysTheMouseItsTakoyaki()
+    {
+        var output = Play.Run(Play.ToGame + "; tap Door; tap DownButton; tap ArrowLeft; tap LeftButton; tap LeftButton; tap Body; tap LeftButton; tap ClerkBody; "
+            + "tap RightButton; tap RightButton; tap RightButton; tap Octopus; tap TextArea; tap RightButton; tap Item_1; tap ClerkBody; tap Machine2; tap TextArea; "
+            + "tap RightButton; tap Item_1; tap Body; wait 3; tap ButtonClear",
+            "LatestStageNumber=3 TutorialFinish=1 ShowTutorialStory=1");
+        Assert.Contains("[Text] たこ焼きを手に入れた！", output);
+        Assert.Contains("[analytics] ClearStage3", output);
+        Assert.Contains("== ClearScene", output);
+    }
+
+    [Fact]
     public void WrongCodeOnThePiggyBankPanelsSaysHazureAndResetsThem()
     {
         var output = Play.Run(Play.ToGame + "; tap PiggyBank1; tap TextArea; tap PiggyBank2; tap Panel_1; tap ButtonOK; tap TextArea; "
