@@ -26,6 +26,18 @@ public class Stages2To5Tests
     }
 
     [Fact]
+    public void StageFiveFlowerCodeOnThePiggyBankBuysTheSprayThatFreesTheStorehouseHammer()
+    {
+        var output = Play.Run(Play.ToGame + "; tap PiggyBank1; tap TextArea; tap PiggyBank2; tap Panel_1; tap Panel_1; tap Panel_2; tap Panel_3; tap Panel_3; tap Panel_3; "
+            + "tap ButtonOK; tap TextArea; tap Coin; tap TextArea; tap ButtonBatsu; tap Door; tap DownButton; tap RecycleShop; tap Item_1; tap GrandmotherCatBody; "
+            + "tap Spray; tap TextArea; tap DownButton; tap ArrowDown; tap Item_1; tap WarehouseDoor; tap WarehouseDoor; tap Hammer; wait 3; tap ButtonClear",
+            "LatestStageNumber=5 TutorialFinish=1 ShowTutorialStory=1");
+        Assert.Contains("[Text] サビ取りスプレーを手に入れた！", output);
+        Assert.Contains("[analytics] ClearStage5", output);
+        Assert.Contains("== ClearScene", output);
+    }
+
+    [Fact]
     public void WrongCodeOnThePiggyBankPanelsSaysHazureAndResetsThem()
     {
         var output = Play.Run(Play.ToGame + "; tap PiggyBank1; tap TextArea; tap PiggyBank2; tap Panel_1; tap ButtonOK; tap TextArea; "
