@@ -14,4 +14,15 @@ public class Stages11And12Tests
         Assert.Contains("[analytics] ClearStage11", output);
         Assert.Contains("== ClearScene", output);
     }
+
+    [Fact]
+    public void StageTwelveSeagullChasedFromShopToToiletBenchStallAndShopAgainIsCaughtOnTheBeach()
+    {
+        var output = Play.Run(Play.ToGame + "; tap Door; tap DownButton; tap Seagull; wait 2; tap ArrowLeft; tap Seagull; wait 2; "
+            + "tap LeftButton; tap LeftButton; tap Seagull; wait 2; tap LeftButton; tap FoodStallCloth; wait 2; "
+            + "tap RightButton; tap RightButton; tap RightButton; tap ArrowDown; tap Seagull; wait 2; tap ArrowRight; tap ArrowRight; "
+            + "tap Seagull; wait 2; tap ButtonClear", "LatestStageNumber=12 TutorialFinish=1 ShowTutorialStory=1");
+        Assert.Contains("[analytics] ClearStage12", output);
+        Assert.Contains("== ClearScene", output);
+    }
 }
