@@ -231,7 +231,7 @@ public class Room11Controller : LayoutController
         // Only item 19 works on the sea; any other selection is ignored without text.
         if (UserData.selectedItem != 19) { return; }
 
-        gameManager.UseItem();
+        gameManager.UseItem(true);
         StageFlag.SetStageData("itemUse19", true);
 
         gameManager.ShowTapText("TankUse");
@@ -299,7 +299,7 @@ public class Room11Controller : LayoutController
     {
         if (UserData.selectedItem != 26) { OnClickBootsCatText(); return; }
 
-        gameManager.UseItem();
+        gameManager.UseItem(true);
         StageFlag.SetStageData("itemUse26", true);
 
         gameManager.ShowTapText("BootsUse");
@@ -381,7 +381,7 @@ public class Room11Controller : LayoutController
         // Tapping without the spray shows a hint and leaves the cat in place.
         if (UserData.selectedItem != 35) { gameManager.ShowTapText("SprayUseBefore_R11"); return; }
 
-        gameManager.UseItem();
+        gameManager.UseItem(true);
         StageFlag.SetStageData("itemUse35", true);
 
         gameManager.ShowTapText("SprayUse_R11");
@@ -423,7 +423,7 @@ public class Room11Controller : LayoutController
 
         }
 
-        gameManager.UseItem();
+        gameManager.UseItem(true);
         StageFlag.SetStageData("itemUse36", true);
 
         gameManager.ShowTapText("MedicineUse");

@@ -110,7 +110,7 @@ public class StageTests
             + "tap Panel_1; tap Panel_1; tap Panel_1; tap Panel_1; tap Panel_1; tap Panel_2; "
             + "tap Panel_3; tap Panel_3; tap Panel_3; tap Panel_3; tap Panel_3; tap Panel_3; tap Panel_3; tap Panel_3; tap ButtonOK; tap ButtonBatsu; "
             + "tap PoriTank; tap ButtonClose; tap ArrowRight; tap Item_1; tap SeaCollider; tap ButtonClose; "
-            + "tap LeftButton; tap ArrowDown; tap ArrowLeft; tap DrainOutlet; tap Item_2; tap Water; wait 3; tap Key; wait 1; tap ButtonClear",
+            + "tap LeftButton; tap ArrowDown; tap ArrowLeft; tap DrainOutlet; tap Item_1; tap Water; wait 3; tap Key; wait 1; tap ButtonClear",
             "LatestStageNumber=9 TutorialFinish=1 ShowTutorialStory=1");
         Assert.Contains("[Text] 海水の入ったポリタンクを手に入れた！", output);
         Assert.Contains("[analytics] ClearStage9", output);
@@ -142,7 +142,7 @@ public class StageTests
         var output = Play.Run(Play.ToGame + "; tap Door; tap DownButton; tap ArrowLeft; tap PublicToiletDoorClose; tap FishingRod; tap ButtonClose; "
             + "tap ArrowDown; tap ArrowRight; tap ArrowRight; tap RightButton; tap Item_1; tap SeaCollider; wait 3; tap ButtonClose; "
             + "tap Item_1; tap SeaCollider; wait 3; tap ButtonClose; tap LeftButton; tap Item_3; tap BootsCat1; wait 3; tap ButtonClose; "
-            + "tap Item_1; tap Item_1; tap Item_4; tap Item; tap ButtonClose; tap RightButton; tap Item_1; tap SeaCollider; wait 6; tap ButtonClear",
+            + "tap Item_1; tap Item_1; tap Item_3; tap Item; tap ButtonClose; tap RightButton; tap Item_1; tap SeaCollider; wait 6; tap ButtonClear",
             "LatestStageNumber=11 TutorialFinish=1 ShowTutorialStory=1");
         Assert.Contains("[Text] 伝説の釣りざおを手に入れた！", output);
         Assert.Contains("[analytics] ClearStage11", output);
@@ -188,7 +188,7 @@ public class StageTests
             + "tap ArrowRight; wait 1; tap Item_1; tap WaruCatObject; wait 3; tap TextArea; tap LeftButton; wait 1; tap ArrowDown; wait 1; "
             + "tap RecycleShop; wait 1; tap Box1; wait 1; tap Panel_1; tap Panel_2; tap Panel_2; tap Panel_2; tap Panel_2; tap ButtonOK; "
             + "tap TextArea; tap ButtonBatsu; wait 1; tap Box2; tap ButtonClose; tap DownButton; wait 1; tap ArrowRight; wait 1; tap ArrowRight; wait 1; "
-            + "tap Item_2; tap TurtleBody1; wait 3; tap TextArea; tap TurtleBody1; wait 2; tap ButtonClear", "LatestStageNumber=14 TutorialFinish=1 ShowTutorialStory=1");
+            + "tap Item_1; tap TurtleBody1; wait 3; tap TextArea; tap TurtleBody1; wait 2; tap ButtonClear", "LatestStageNumber=14 TutorialFinish=1 ShowTutorialStory=1");
         Assert.Contains("[Text] カメに薬を使った", output);
         Assert.Contains("[analytics] ClearStage14", output);
         Assert.Contains("== ClearScene", output);
