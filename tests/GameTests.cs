@@ -6,7 +6,7 @@ public class GameTests
     [Fact]
     public void StageOneIsClearedInTheNextRoom()
     {
-        var output = Play.Run(Play.ToGame.Replace("tap ButtonNext; tap ButtonNext;", "tap ButtonNext; tap ButtonNext; tap ButtonNext; tap ButtonNext;")
+        var output = Play.Run(Play.ToStageOne
             + "; tap RightButton; tap Table; wait 3; tap ButtonClear; show", "LatestStageNumber=1 TutorialFinish=1 ShowTutorialStory=1");
         Assert.Contains("== ClearScene", output);
         Assert.Contains("[analytics] ClearStage1", output);
@@ -37,7 +37,7 @@ public class GameTests
     [Fact]
     public void EnglishPhoneClearsStageOneInEnglish()
     {
-        var output = Play.Run(Play.ToGame.Replace("tap ButtonNext; tap ButtonNext;", "tap ButtonNext; tap ButtonNext; tap ButtonNext; tap ButtonNext;")
+        var output = Play.Run(Play.ToStageOne
             + "; tap PiggyBank1; tap RightButton; tap Table; wait 3; tap ButtonClear", "LatestStageNumber=1 TutorialFinish=1 ShowTutorialStory=1", lang: "en_US.UTF-8");
         Assert.Contains("[RequestText] Please bring me a desk, meow", output);
         Assert.Contains("[Text] It's a piggy bank", output);

@@ -31,5 +31,8 @@ static class Play
     public static readonly string ToGame = "tap ButtonStart; tap ButtonStory; tap ButtonNext; tap ButtonNext; "
         + string.Concat(System.Linq.Enumerable.Repeat("tap StoryTextArea; ", 12)) + "tap ButtonOK";
 
+    /// <summary>The same into stage 1, whose comic has four pages.</summary>
+    public static readonly string ToStageOne = ToGame.Replace("tap ButtonNext; tap ButtonNext;", "tap ButtonNext; tap ButtonNext; tap ButtonNext; tap ButtonNext;");
+
     public static string NewSave() => Path.GetTempFileName();
 }

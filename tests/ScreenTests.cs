@@ -30,7 +30,7 @@ public class ScreenTests
         Assert.Contains("== StageSelectScene", output);
     }
 
-    static readonly string StageOne = Play.ToGame.Replace("tap ButtonNext; tap ButtonNext;", "tap ButtonNext; tap ButtonNext; tap ButtonNext; tap ButtonNext;")
+    static readonly string StageOne = Play.ToStageOne
         + "; tap RightButton; tap Table; wait 3; tap ButtonClear; wait 2; show";
 
     [Fact]

@@ -3,49 +3,52 @@ using Xunit;
 /// <summary>Stages 2 to 15, each played from its story to the clear screen by the way its answer tells.</summary>
 public class StageTests
 {
+    /// <summary>Plays the stage from its story's OK with the given taps.</summary>
+    static string PlayStage(int stage, string taps) => Play.Run(Play.ToGame + "; " + taps, "LatestStageNumber=" + stage + " TutorialFinish=1 ShowTutorialStory=1");
+
+    /// <summary>Plays the stage and checks that it ends on the clear screen with its first-clear event.</summary>
+    static string Clear(int stage, string taps)
+    {
+        var output = PlayStage(stage, taps);
+        Assert.Contains("[analytics] ClearStage" + stage, output);
+        Assert.Contains("== ClearScene", output);
+        return output;
+    }
+
     [Fact]
     public void StageTwoStepFromTheStorehouseOpensTheHighShelfForTheFan()
     {
-        var output = Play.Run(Play.ToGame + "; tap Basket; tap Key; tap TextArea; tap Door; tap Item_1; tap WarehouseDoor; tap TextArea; "
-            + "tap WarehouseDoor; tap Step; tap TextArea; tap Door; tap RightButton; tap Item_1; tap StepCollider; tap ShelfTop; tap Fan; wait 3; tap ButtonClear",
-            "LatestStageNumber=2 TutorialFinish=1 ShowTutorialStory=1");
+        var output = Clear(2, "tap Basket; tap Key; tap TextArea; tap Door; tap Item_1; tap WarehouseDoor; tap TextArea; "
+            + "tap WarehouseDoor; tap Step; tap TextArea; tap Door; tap RightButton; tap Item_1; tap StepCollider; tap ShelfTop; tap Fan; wait 3; tap ButtonClear");
         Assert.Contains("[Text] 踏み台を手に入れた！", output);
-        Assert.Contains("[analytics] ClearStage2", output);
-        Assert.Contains("== ClearScene", output);
     }
 
     [Fact]
     public void StageThreeOctopusFromTheToiletGrassBuysTheMouseItsTakoyaki()
     {
-        var output = Play.Run(Play.ToGame + "; tap Door; tap DownButton; tap ArrowLeft; tap LeftButton; tap LeftButton; tap Body; tap LeftButton; tap ClerkBody; "
+        var output = Clear(3, "tap Door; tap DownButton; tap ArrowLeft; tap LeftButton; tap LeftButton; tap Body; tap LeftButton; tap ClerkBody; "
             + "tap RightButton; tap RightButton; tap RightButton; tap Octopus; tap TextArea; tap RightButton; tap Item_1; tap ClerkBody; tap Machine2; tap TextArea; "
-            + "tap RightButton; tap Item_1; tap Body; wait 3; tap ButtonClear",
-            "LatestStageNumber=3 TutorialFinish=1 ShowTutorialStory=1");
+            + "tap RightButton; tap Item_1; tap Body; wait 3; tap ButtonClear");
         Assert.Contains("[Text] たこ焼きを手に入れた！", output);
-        Assert.Contains("[analytics] ClearStage3", output);
-        Assert.Contains("== ClearScene", output);
     }
 
     [Fact]
     public void StageFourBreadForTheTrashCanShrineAndShopCatsBringsTheBossCatToTheGate()
     {
-        var output = Play.Run(Play.ToGame + "; tap Glue; tap ButtonClose; tap Door; wait 1; tap DownButton; wait 1; tap ArrowLeft; wait 1; "
+        var output = Clear(4, "tap Glue; tap ButtonClose; tap Door; wait 1; tap DownButton; wait 1; tap ArrowLeft; wait 1; "
             + "tap LeftButton; wait 1; tap LeftButton; wait 1; tap TrashBoxLid; wait 1; tap Item_1; tap CyatoraCat; tap TextArea; "
             + "tap RightButton; wait 1; tap Taima1; tap ButtonClose; tap Item_1; tap Item_1; tap Item_5; tap Item; tap ButtonClose; "
             + "tap Item_1; tap BlackCat1; tap TextArea; tap Item_2; tap BlackCat2; tap TextArea; tap RightButton; wait 1; tap ArrowDown; wait 1; "
             + "tap RecycleShop; wait 1; tap Item_3; tap GrandmotherCatBody; tap TextArea; tap DownButton; wait 1; tap ArrowRight; wait 1; "
-            + "tap Item_4; tap Body; wait 5; tap ButtonClear", "LatestStageNumber=4 TutorialFinish=1 ShowTutorialStory=1");
+            + "tap Item_4; tap Body; wait 5; tap ButtonClear");
         Assert.Contains("[Text] 試食パンを渡した", output);
-        Assert.Contains("[analytics] ClearStage4", output);
-        Assert.Contains("== ClearScene", output);
     }
 
     [Fact]
     public void WrongCodeOnThePiggyBankPanelsSaysHazureAndResetsThem()
     {
-        var output = Play.Run(Play.ToGame + "; tap PiggyBank1; tap TextArea; tap PiggyBank2; tap Panel_1; tap ButtonOK; tap TextArea; "
-            + "tap Panel_1; tap Panel_1; tap Panel_2; tap Panel_3; tap Panel_3; tap Panel_3; tap ButtonOK",
-            "LatestStageNumber=5 TutorialFinish=1 ShowTutorialStory=1");
+        var output = PlayStage(5, "tap PiggyBank1; tap TextArea; tap PiggyBank2; tap Panel_1; tap ButtonOK; tap TextArea; "
+            + "tap Panel_1; tap Panel_1; tap Panel_2; tap Panel_3; tap Panel_3; tap Panel_3; tap ButtonOK");
         Assert.Contains("[Text] ハズレにゃ", output);
         // Had the panels kept their values, the first one would now show 3, not 2.
         Assert.Contains("[Text] 正解にゃ", output.Substring(output.IndexOf("ハズレにゃ")));
@@ -54,73 +57,59 @@ public class StageTests
     [Fact]
     public void StageFiveFlowerCodeOnThePiggyBankBuysTheSprayThatFreesTheStorehouseHammer()
     {
-        var output = Play.Run(Play.ToGame + "; tap PiggyBank1; tap TextArea; tap PiggyBank2; tap Panel_1; tap Panel_1; tap Panel_2; tap Panel_3; tap Panel_3; tap Panel_3; "
+        var output = Clear(5, "tap PiggyBank1; tap TextArea; tap PiggyBank2; tap Panel_1; tap Panel_1; tap Panel_2; tap Panel_3; tap Panel_3; tap Panel_3; "
             + "tap ButtonOK; tap TextArea; tap Coin; tap TextArea; tap ButtonBatsu; tap Door; tap DownButton; tap RecycleShop; tap Item_1; tap GrandmotherCatBody; "
-            + "tap Spray; tap TextArea; tap DownButton; tap ArrowDown; tap Item_1; tap WarehouseDoor; tap WarehouseDoor; tap Hammer; wait 3; tap ButtonClear",
-            "LatestStageNumber=5 TutorialFinish=1 ShowTutorialStory=1");
+            + "tap Spray; tap TextArea; tap DownButton; tap ArrowDown; tap Item_1; tap WarehouseDoor; tap WarehouseDoor; tap Hammer; wait 3; tap ButtonClear");
         Assert.Contains("[Text] サビ取りスプレーを手に入れた！", output);
-        Assert.Contains("[analytics] ClearStage5", output);
-        Assert.Contains("== ClearScene", output);
     }
 
     [Fact]
     public void StageSixHoppingForTheFallenCatAndTheFenceHeightsOpenTheGateToTheParasol()
     {
-        var output = Play.Run(Play.ToGame + "; tap Door; tap DownButton; tap ArrowLeft; tap RightButton; tap RightButton; tap Hopping; tap ButtonClose; "
+        var output = Clear(6, "tap Door; tap DownButton; tap ArrowLeft; tap RightButton; tap RightButton; tap Hopping; tap ButtonClose; "
             + "tap LeftButton; tap Item_1; tap BlackCat1; tap LeftButton; tap ArrowDown; tap ArrowRight; "
             + "tap KeyQuest; tap Button1; tap Button1; tap Button3; tap ButtonOK; tap ButtonBatsu; tap GateLeft; wait 2; "
-            + "tap ArrowRight; tap Umbrella; wait 3; tap ButtonClear", "LatestStageNumber=6 TutorialFinish=1 ShowTutorialStory=1");
+            + "tap ArrowRight; tap Umbrella; wait 3; tap ButtonClear");
         Assert.Contains("[Text] ありがとにゃ！これさえあれば僕も飛べるネコにゃ！", output);
-        Assert.Contains("[analytics] ClearStage6", output);
-        Assert.Contains("== ClearScene", output);
     }
 
     [Fact]
     public void StageSevenShelfOrderFromTheHoneyBugsThenToiletPaperForTheBossCat()
     {
-        var output = Play.Run(Play.ToGame + "; tap ShelfDoor1; tap Panel_2; tap Panel_2; tap Panel_2; tap Panel_3; tap Panel_3; tap Panel_4; tap ButtonOK; tap ButtonBatsu; "
+        var output = Clear(7, "tap ShelfDoor1; tap Panel_2; tap Panel_2; tap Panel_2; tap Panel_3; tap Panel_3; tap Panel_4; tap ButtonOK; tap ButtonBatsu; "
             + "tap ShelfDoor1; tap ToiletPaper; tap ButtonClose; tap RightButton; tap CounterDoorClose; tap Honey; tap ButtonClose; "
             + "tap LeftButton; tap Door; tap DownButton; tap ArrowLeft; tap LeftButton; tap Item_2; tap TreeHoleCollider; "
-            + "tap RightButton; tap PublicToiletDoorClose; wait 2; tap Item_1; tap Body; wait 6; tap ButtonClear",
-            "LatestStageNumber=7 TutorialFinish=1 ShowTutorialStory=1");
+            + "tap RightButton; tap PublicToiletDoorClose; wait 2; tap Item_1; tap Body; wait 6; tap ButtonClear");
         Assert.Contains("[Text] 穴にハチミツを流し込んだ", output);
-        Assert.Contains("[analytics] ClearStage7", output);
-        Assert.Contains("== ClearScene", output);
     }
 
     [Fact]
     public void StageEightWineForThePierCatThenCode1735GivesTheClothForTheGrandmother()
     {
-        var output = Play.Run(Play.ToGame + "; tap Door; tap DownButton; tap ArrowLeft; tap LeftButton; tap LeftButton; "
+        var output = Clear(8, "tap Door; tap DownButton; tap ArrowLeft; tap LeftButton; tap LeftButton; "
             + "tap TrashBoxLid; tap CyatoraCat; tap TextArea; tap ButtonClose; tap RightButton; tap RightButton; tap ArrowDown; "
             + "tap ArrowRight; tap ArrowRight; tap RightButton; tap Item_1; tap Body1; tap Wine; tap ButtonBatsu; tap LeftButton; tap LeftButton; "
             + "tap WoodBox1; tap Panel_1; tap Panel_2; tap Panel_2; tap Panel_2; tap Panel_2; tap Panel_2; tap Panel_2; tap Panel_2; "
             + "tap Panel_3; tap Panel_3; tap Panel_3; tap Panel_4; tap Panel_4; tap Panel_4; tap Panel_4; tap Panel_4; tap ButtonOK; tap ButtonBatsu; "
-            + "tap WoodBox2; tap ButtonClose; tap ArrowDown; tap RecycleShop; tap Item_1; tap GrandmotherCatBody; wait 1; tap ButtonClear",
-            "LatestStageNumber=8 TutorialFinish=1 ShowTutorialStory=1");
+            + "tap WoodBox2; tap ButtonClose; tap ArrowDown; tap RecycleShop; tap Item_1; tap GrandmotherCatBody; wait 1; tap ButtonClear");
         Assert.Contains("[Text] 布を手に入れた！", output);
-        Assert.Contains("[analytics] ClearStage8", output);
-        Assert.Contains("== ClearScene", output);
     }
 
     [Fact]
     public void StageNineCode5180GivesTheTankThenSeawaterInTheDrainFloatsTheKey()
     {
-        var output = Play.Run(Play.ToGame + "; tap Door; tap DownButton; tap ArrowRight; tap DoorClose; "
+        var output = Clear(9, "tap Door; tap DownButton; tap ArrowRight; tap DoorClose; "
             + "tap Panel_1; tap Panel_1; tap Panel_1; tap Panel_1; tap Panel_1; tap Panel_2; "
             + "tap Panel_3; tap Panel_3; tap Panel_3; tap Panel_3; tap Panel_3; tap Panel_3; tap Panel_3; tap Panel_3; tap ButtonOK; tap ButtonBatsu; "
             + "tap PoriTank; tap ButtonClose; tap ArrowRight; tap Item_1; tap SeaCollider; tap ButtonClose; "
-            + "tap LeftButton; tap ArrowDown; tap ArrowLeft; tap DrainOutlet; tap Item_1; tap Water; wait 3; tap Key; wait 1; tap ButtonClear",
-            "LatestStageNumber=9 TutorialFinish=1 ShowTutorialStory=1");
+            + "tap LeftButton; tap ArrowDown; tap ArrowLeft; tap DrainOutlet; tap Item_1; tap Water; wait 3; tap Key; wait 1; tap ButtonClear");
         Assert.Contains("[Text] 海水の入ったポリタンクを手に入れた！", output);
-        Assert.Contains("[analytics] ClearStage9", output);
-        Assert.Contains("== ClearScene", output);
     }
 
     [Fact]
     public void StageTenBinocularsOnTheAirshipZebraInTheSinkAndTheKeyDugUnderTheCactusGoToTheBlackCat()
     {
-        var output = Play.Run(Play.ToGame + "; tap Door; tap DownButton; tap ArrowLeft; tap LeftButton; tap Binoculars; tap ButtonClose; "
+        var output = Clear(10, "tap Door; tap DownButton; tap ArrowLeft; tap LeftButton; tap Binoculars; tap ButtonClose; "
             + "tap RightButton; tap ArrowDown; tap ArrowRight; tap ArrowRight; tap Scoop; tap ButtonClose; "
             + "tap Item_2; tap HoleCollider; tap HoleCollider; tap HoleCollider; tap HoleCollider; tap ButtonBatsu; "
             + "tap LeftButton; tap ArrowDown; tap ArrowLeft; tap RightButton; tap Item_1; tap Airship; tap ButtonBatsu; "
@@ -129,41 +118,33 @@ public class StageTests
             + "tap Panel_3; tap Panel_4; tap Panel_4; tap Panel_4; tap Panel_4; tap Panel_4; tap ButtonOK; tap ButtonBatsu; "
             + "tap MemoBlack; tap ButtonBatsu; tap LeftButton; tap Door; tap Cactus; wait 1; tap CactusShadow; "
             + "tap Item_2; tap Shadow; tap Shadow; tap Shadow; tap Shadow; tap Key; tap ButtonClose; tap ButtonBatsu; "
-            + "tap DownButton; tap ArrowRight; tap ArrowRight; tap RightButton; tap KuroCat; tap Item_3; tap KuroCat; wait 3; tap ButtonClear",
-            "LatestStageNumber=10 TutorialFinish=1 ShowTutorialStory=1");
+            + "tap DownButton; tap ArrowRight; tap ArrowRight; tap RightButton; tap KuroCat; tap Item_3; tap KuroCat; wait 3; tap ButtonClear");
         Assert.Contains("[Text] カギを手に入れた！", output);
-        Assert.Contains("[analytics] ClearStage10", output);
-        Assert.Contains("== ClearScene", output);
     }
 
     [Fact]
     public void StageElevenBootsFishedForTheBeachCatGiveTheHookForTheLegendRod()
     {
-        var output = Play.Run(Play.ToGame + "; tap Door; tap DownButton; tap ArrowLeft; tap PublicToiletDoorClose; tap FishingRod; tap ButtonClose; "
+        var output = Clear(11, "tap Door; tap DownButton; tap ArrowLeft; tap PublicToiletDoorClose; tap FishingRod; tap ButtonClose; "
             + "tap ArrowDown; tap ArrowRight; tap ArrowRight; tap RightButton; tap Item_1; tap SeaCollider; wait 3; tap ButtonClose; "
             + "tap Item_1; tap SeaCollider; wait 3; tap ButtonClose; tap LeftButton; tap Item_3; tap BootsCat1; wait 3; tap ButtonClose; "
-            + "tap Item_1; tap Item_1; tap Item_3; tap Item; tap ButtonClose; tap RightButton; tap Item_1; tap SeaCollider; wait 6; tap ButtonClear",
-            "LatestStageNumber=11 TutorialFinish=1 ShowTutorialStory=1");
+            + "tap Item_1; tap Item_1; tap Item_3; tap Item; tap ButtonClose; tap RightButton; tap Item_1; tap SeaCollider; wait 6; tap ButtonClear");
         Assert.Contains("[Text] 伝説の釣りざおを手に入れた！", output);
-        Assert.Contains("[analytics] ClearStage11", output);
-        Assert.Contains("== ClearScene", output);
     }
 
     [Fact]
     public void StageTwelveSeagullChasedFromShopToToiletBenchStallAndShopAgainIsCaughtOnTheBeach()
     {
-        var output = Play.Run(Play.ToGame + "; tap Door; tap DownButton; tap Seagull; wait 2; tap ArrowLeft; tap Seagull; wait 2; "
+        Clear(12, "tap Door; tap DownButton; tap Seagull; wait 2; tap ArrowLeft; tap Seagull; wait 2; "
             + "tap LeftButton; tap LeftButton; tap Seagull; wait 2; tap LeftButton; tap FoodStallCloth; wait 2; "
             + "tap RightButton; tap RightButton; tap RightButton; tap ArrowDown; tap Seagull; wait 2; tap ArrowRight; tap ArrowRight; "
-            + "tap Seagull; wait 2; tap ButtonClear", "LatestStageNumber=12 TutorialFinish=1 ShowTutorialStory=1");
-        Assert.Contains("[analytics] ClearStage12", output);
-        Assert.Contains("== ClearScene", output);
+            + "tap Seagull; wait 2; tap ButtonClear");
     }
 
     [Fact]
     public void StageThirteenApplePieFromAppleHoneyButterAndFlourGoesToThePierCat()
     {
-        var output = Play.Run(Play.ToGame + "; tap Apple; tap ButtonClose; tap RightButton; wait 1; tap Item_1; tap Bowl; tap TextArea; "
+        var output = Clear(13, "tap Apple; tap ButtonClose; tap RightButton; wait 1; tap Item_1; tap Bowl; tap TextArea; "
             + "tap CounterDoorQuest; wait 1; tap Panel_1; tap Panel_1; tap Panel_1; tap Panel_2; tap Panel_2; tap Panel_2; tap Panel_2; "
             + "tap Panel_3; tap Panel_3; tap ButtonOK; tap TextArea; tap ButtonBatsu; wait 1; tap CounterDoorClose; tap Honey; tap ButtonClose; "
             + "tap Item_1; tap Bowl; tap TextArea; tap RefrigeratorDoorBottom; tap Milk; tap ButtonClose; tap LeftButton; wait 1; tap Door; wait 1; "
@@ -173,34 +154,30 @@ public class StageTests
             + "tap ButtonClose; tap LeftButton; wait 1; tap ArrowDown; wait 1; tap ArrowDown; wait 1; tap Door; wait 1; tap RightButton; wait 1; "
             + "tap Item_1; tap Bowl; tap TextArea; tap Item_2; tap Bowl; tap TextArea; wait 4; tap ApplePie; tap ButtonClose; tap LeftButton; wait 1; "
             + "tap Door; wait 1; tap DownButton; wait 1; tap ArrowRight; wait 1; tap ArrowRight; wait 1; tap RightButton; wait 1; "
-            + "tap Item_1; tap PeryCat; wait 2; tap ButtonClear", "LatestStageNumber=13 TutorialFinish=1 ShowTutorialStory=1");
+            + "tap Item_1; tap PeryCat; wait 2; tap ButtonClear");
         Assert.Contains("[Text] アップルパイを手に入れた！", output);
-        Assert.Contains("[analytics] ClearStage13", output);
-        Assert.Contains("== ClearScene", output);
     }
 
     [Fact]
     public void StageFourteenTempleSprayThenTheShopBoxMedicineFreesTheTurtle()
     {
-        var output = Play.Run(Play.ToGame + "; tap Door; wait 1; tap DownButton; wait 1; tap ArrowLeft; wait 1; tap LeftButton; wait 1; "
+        var output = Clear(14, "tap Door; wait 1; tap DownButton; wait 1; tap ArrowLeft; wait 1; tap LeftButton; wait 1; "
             + "tap TempleKey; wait 1; tap Cat_1; tap Color_2; tap Cat_2; tap Color_1; tap Cat_3; tap Color_3; tap ButtonOK; tap TextArea; "
             + "tap ButtonBatsu; wait 1; tap Spray; tap ButtonClose; tap RightButton; wait 1; tap ArrowDown; wait 1; tap ArrowRight; wait 1; "
             + "tap ArrowRight; wait 1; tap Item_1; tap WaruCatObject; wait 3; tap TextArea; tap LeftButton; wait 1; tap ArrowDown; wait 1; "
             + "tap RecycleShop; wait 1; tap Box1; wait 1; tap Panel_1; tap Panel_2; tap Panel_2; tap Panel_2; tap Panel_2; tap ButtonOK; "
             + "tap TextArea; tap ButtonBatsu; wait 1; tap Box2; tap ButtonClose; tap DownButton; wait 1; tap ArrowRight; wait 1; tap ArrowRight; wait 1; "
-            + "tap Item_1; tap TurtleBody1; wait 3; tap TextArea; tap TurtleBody1; wait 2; tap ButtonClear", "LatestStageNumber=14 TutorialFinish=1 ShowTutorialStory=1");
+            + "tap Item_1; tap TurtleBody1; wait 3; tap TextArea; tap TurtleBody1; wait 2; tap ButtonClear");
         Assert.Contains("[Text] カメに薬を使った", output);
-        Assert.Contains("[analytics] ClearStage14", output);
-        Assert.Contains("== ClearScene", output);
     }
 
     [Fact]
     public void StageFifteenAmidaThenEightKomainuTapsRevealTheSpicesAndTheEndingLeadsToTheClearScreen()
     {
-        var output = Play.Run(Play.ToGame + "; tap Door; wait 1; tap DownButton; wait 1; tap ArrowLeft; wait 1; tap LeftButton; wait 1; "
+        var output = PlayStage(15, "tap Door; wait 1; tap DownButton; wait 1; tap ArrowLeft; wait 1; tap LeftButton; wait 1; "
             + "tap LeftButton; wait 1; tap TrashBoxLid; wait 1; tap CyatoraCat; tap TextArea; tap ButtonClose; tap RightButton; wait 1; "
             + string.Concat(System.Linq.Enumerable.Repeat("tap Komainu; ", 8)) + "wait 4; tap Spices; wait 3; tap ButtonClear; wait 1; "
-            + string.Concat(System.Linq.Enumerable.Repeat("tap ButtonNext; wait 0.6; ", 7)) + "wait 1; show; tap ButtonNext", "LatestStageNumber=15 TutorialFinish=1 ShowTutorialStory=1");
+            + string.Concat(System.Linq.Enumerable.Repeat("tap ButtonNext; wait 0.6; ", 7)) + "wait 1; show; tap ButtonNext");
         Assert.Contains("[sound] SE classroom-door", output);
         var ending = output.Substring(output.LastIndexOf("== MangaScene"));
         Assert.Contains("[sound] SE Owari", ending);
