@@ -422,6 +422,7 @@ public class GameManager : LayoutController
     {
         tapTextData = tapTextSetting.GetTapTextData(_textId);
         baseId = _textId;
+        tapTextCount = 0;
         // An empty text plays only the sound and leaves the text box unchanged.
         if (tapTextData.text != String.Empty) {
             tapTM.text = tapTextData.text;
