@@ -58,9 +58,10 @@ public class MangaSceneManager : LayoutController
         ClickEvent.SetOnClickEvent(GO["ButtonReview"], () => OnClickButtonReview());
         ClickEvent.SetOnClickEvent(GO["ButtonOtherApp"], () => OnClickButtonOtherApp());
 
-        // The ending flag takes priority over the stage number.
+        // The ending flag takes priority over the stage number; it plays the ending once.
         if (StageFlag.GetStageData("isEnding")) {
             status = "Ending";
+            StageFlag.SetStageData("isEnding", false);
         } else if (UserData.selectStage == 1) {
             status = "Opening";
         } else {
