@@ -3,7 +3,8 @@ using UnityEngine.Events;
 using UnityEngine.EventSystems;
 
 /// <summary>
-/// Registers tap handlers on an object through its EventTrigger.
+/// Sets tap handlers on an object through its EventTrigger: each call sets the object's action
+/// for that event, replacing one set before.
 /// </summary>
 public class ClickEvent
 {
@@ -40,6 +41,7 @@ public class ClickEvent
 		EventTrigger.Entry entry = new EventTrigger.Entry ();
 		entry.eventID = type;
 		entry.callback.AddListener ((x) => action ());
+		trigger.triggers.RemoveAll (e => e.eventID == type);
 		trigger.triggers.Add (entry);
 	}
 }
