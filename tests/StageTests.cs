@@ -169,6 +169,7 @@ public class StageTests
             + "tap TextArea; tap ButtonBatsu; wait 1; tap Box2; tap ButtonClose; tap DownButton; wait 1; tap ArrowRight; wait 1; tap ArrowRight; wait 1; "
             + "tap Item_1; tap TurtleBody1; wait 3; tap TextArea; tap TurtleBody1; wait 2; tap ButtonClear");
         Assert.Contains("[Text] カメに薬を使った", output);
+        Assert.Contains("[Text] ネコよけスプレーを散布した", output);
     }
 
     [Fact]
@@ -176,13 +177,18 @@ public class StageTests
     {
         var output = PlayStage(15, "tap Door; wait 1; tap DownButton; wait 1; tap ArrowLeft; wait 1; tap LeftButton; wait 1; "
             + "tap LeftButton; wait 1; tap TrashBoxLid; wait 1; tap CyatoraCat; tap TextArea; tap ButtonClose; tap RightButton; wait 1; "
+            + "tap RightButton; wait 1; tap BlackCat1; tap TextArea; tap LeftButton; wait 1; "
             + string.Concat(System.Linq.Enumerable.Repeat("tap Komainu; ", 8)) + "wait 4; tap Spices; wait 3; tap ButtonClear; wait 1; "
-            + string.Concat(System.Linq.Enumerable.Repeat("tap ButtonNext; wait 0.6; ", 7)) + "wait 1; show; tap ButtonNext");
+            + string.Concat(System.Linq.Enumerable.Repeat("tap ButtonNext; wait 0.6; ", 7)) + "wait 1; show; tap ButtonNext; wait 2; "
+            + "tap ButtonList; tap ButtonRight; tap ButtonRight; tap Stage_14/ListName; show");
+        Assert.Contains("[Text] おかげで「ハチ」に襲われそうになったにゃ…！！怖いにゃ～！", output);
         Assert.Contains("[sound] SE classroom-door", output);
-        var ending = output.Substring(output.LastIndexOf("== MangaScene"));
+        var ending = output.Substring(output.IndexOf("== MangaScene", output.IndexOf("== GameScene")));
         Assert.Contains("[sound] SE Owari", ending);
         Assert.Contains("ButtonTitle", ending);
         Assert.Contains("[analytics] ClearStage15", ending);
         Assert.Contains("[ClearText] 名探偵って響きが好きにゃ", ending);
+        // The ending plays once: the list's stage 14 opens stage 14's comic.
+        Assert.Contains("ButtonSynopsis", output.Substring(output.LastIndexOf("scene: MangaScene")));
     }
 }
