@@ -130,6 +130,8 @@ public class DetailTempleController : LayoutController
 
         // SE再生
         Sound.PlaySE("pyoko", 1f);
+        // 前に選んだネコを縮小
+        if (pushCat) roomGO["Cat_" + catNumber].transform.localScale = new Vector3(120f, 120f, 1f);
         // ネコ番号取得
         catNumber = _buttonNumber;
         // 見るなのフラグ「ON」

@@ -114,6 +114,11 @@ public class GameManager : LayoutController
         //メニューから戻ってきた場合は変更しない
         if (UserData.fromMenu) {
             UserData.fromMenu = false;
+            // 袋の中身から個数を数え直す
+            for(int i = 1; i <= maxItemCount; i++)
+            {
+                if (UserData.itemBag[i] != 0) itemCount++;
+            }
             return;
         }
         UserData.nowRoomNumber = 1;
@@ -262,8 +267,8 @@ public class GameManager : LayoutController
         }
         // notShowPopup suppresses only one pickup popup and is cleared after every GetItem.
         notShowPopup = false;
-        // itemCount is a per-scene counter and is not rebuilt from the saved bag, so after a
-        // return from the menu it can differ from the real slot count.
+        // itemCount is a per-scene counter; after a return from the menu FirstRoom recounts it
+        // from the bag.
         if (itemCount == maxItemCount) StageFlag.SetStageData("ItemMax", true);
     }
     /// <summary>

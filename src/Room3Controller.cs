@@ -129,13 +129,15 @@ public class Room3Controller : LayoutController
 	void OnClickCactus()
 	{
 		Transform tempTram = commonGO["Cactus"].transform;
+		// 動いている途中なら止めてから逆向きに動かす
+		tempTram.DOKill();
 
 		if (!StageFlag.GetStageData("r3_CactusMove"))
 		{
 			// Z is kept so the cactus keeps its depth; opening takes 1s and closing takes 0.3s.
 			tempTram.DOLocalMove(new Vector3(0, 50, tempTram.localPosition.z), 1f);
 			// The flag flips when the tween starts, not when it ends, so a quick second click
-			// reverses the state mid-move.
+			// stops the move and reverses it from where the cactus is.
 			StageFlag.SetStageData("r3_CactusMove", true);
 		}
 		else

@@ -336,10 +336,12 @@ public class Room9Controller : LayoutController
     /// <summary>
     /// Sequence: the knock sound plays at once, the door image changes to half-open with the boss
     /// cat after 1 second, and the Before trigger fires 0.2 seconds later. From then on the
-    /// closed-door object is hidden, so this handler cannot fire again during that visit.
+    /// closed-door object is hidden, and a tap on it before then is ignored, so the sequence runs
+    /// once.
     /// </summary>
     void OnClickToiletDoorHalfOpen()
     {
+        if (StageFlag.GetStageData("r9_ToiletDoorHalfOpen")) return;
         StageFlag.SetStageData("r9_ToiletDoorHalfOpen", true);
         Sound.PlaySE("doorknock",1f);
         Invoke("ChangeImagesByFlag",1f);

@@ -13,6 +13,7 @@ namespace DG.Tweening
         readonly float duration;
         float delay, elapsed;
         int loops = 1;
+        internal object target;
 
         static Tweener() { Engine.Tick += Step; Engine.SceneLoaded += _ => running.Clear(); }
 
@@ -23,6 +24,8 @@ namespace DG.Tweening
             apply = t => { set ??= start(); set(t); };
             running.Add(this);
         }
+
+        internal static void Kill(object target) => running.RemoveAll(t => t.target == target);
 
         public Tweener SetDelay(float seconds) { delay = seconds; return this; }
         public Tweener SetLoops(int count) { loops = count; return this; }
@@ -51,7 +54,10 @@ namespace DG.Tweening
     public static class ShortcutExtensions
     {
         static Tweener Move(Transform tf, float duration, Func<Vector3> get, Action<Vector3> set, Vector3 end) =>
-            new Tweener(duration, () => { var from = get(); return t => { if (tf != null) set(Vector3.Lerp(from, end, t)); }; });
+            new Tweener(duration, () => { var from = get(); return t => { if (tf != null) set(Vector3.Lerp(from, end, t)); }; }) { target = tf };
+
+        /// <summary>Stops the moves, scales and turns running on the transform where they are.</summary>
+        public static void DOKill(this Transform tf) => Tweener.Kill(tf);
 
         public static Tweener DOLocalMove(this Transform tf, Vector3 end, float duration, bool snapping = false) =>
             Move(tf, duration, () => tf.localPosition, v => tf.localPosition = v, end);

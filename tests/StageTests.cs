@@ -35,13 +35,16 @@ public class StageTests
     [Fact]
     public void StageFourBreadForTheTrashCanShrineAndShopCatsBringsTheBossCatToTheGate()
     {
-        var output = Clear(4, "tap Glue; tap ButtonClose; tap Door; wait 1; tap DownButton; wait 1; tap ArrowLeft; wait 1; "
-            + "tap LeftButton; wait 1; tap LeftButton; wait 1; tap TrashBoxLid; wait 1; tap Item_1; tap CyatoraCat; tap TextArea; "
+        // After a return from the menu, the glue fills the bag, so the charm is refused until a bread is given.
+        var output = Clear(4, "tap MenuButton; tap ButtonBack; tap Glue; tap ButtonClose; tap Door; wait 1; tap DownButton; wait 1; tap ArrowLeft; wait 1; "
+            + "tap LeftButton; wait 1; tap LeftButton; wait 1; tap TrashBoxLid; wait 1; tap RightButton; wait 1; tap Taima1; tap ButtonClose; "
+            + "tap LeftButton; wait 1; tap TrashBoxLid; wait 1; tap Item_1; tap CyatoraCat; tap TextArea; "
             + "tap RightButton; wait 1; tap Taima1; tap ButtonClose; tap Item_1; tap Item_1; tap Item_5; tap Item; tap ButtonClose; "
             + "tap Item_1; tap BlackCat1; tap TextArea; tap Item_2; tap BlackCat2; tap TextArea; tap RightButton; wait 1; tap ArrowDown; wait 1; "
             + "tap RecycleShop; wait 1; tap Item_3; tap GrandmotherCatBody; tap TextArea; tap DownButton; wait 1; tap ArrowRight; wait 1; "
             + "tap Item_4; tap Body; wait 5; tap ButtonClear");
         Assert.Contains("[Text] 試食パンを渡した", output);
+        Assert.Contains("[Text] アイテムがいっぱいで\n入手できません", output);
     }
 
     [Fact]
