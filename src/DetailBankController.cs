@@ -31,7 +31,7 @@ public class DetailBankController : LayoutController
     /// Stays true until AnswerCheck finds a mismatch; Reset sets it back after a failed check, and
     /// without that every later check would fail.
     /// </summary>
-    bool isEpual = true;
+    bool isEqual = true;
 
 
     // 壁紙ロード
@@ -154,7 +154,7 @@ public class DetailBankController : LayoutController
         }
 
         // エラーフラグ初期化.
-        isEpual = true;
+        isEqual = true;
     }
 
     // パネルを変更
@@ -192,12 +192,12 @@ public class DetailBankController : LayoutController
         {
             if (correctAnswer[i] == answer[i]) { continue; }
 
-            isEpual = false;
+            isEqual = false;
             break;
         }
 
         // 答えの確認
-        if (isEpual == false)
+        if (isEqual == false)
         {
             gameManager.ShowTapText("QuestFailure");
             // 初期化

@@ -24,7 +24,7 @@ public class DetailContainerController : LayoutController
     /// True until AnswerCheck finds a mismatch; Reset sets it back after a failure so the next
     /// attempt starts clean.
     /// </summary>
-    bool isEpual = true;
+    bool isEqual = true;
 
 
     // 壁紙ロード
@@ -109,7 +109,7 @@ public class DetailContainerController : LayoutController
         }
 
         // エラーフラグ初期化.
-        isEpual = true;
+        isEqual = true;
     }
 
     // パネルを変更
@@ -142,17 +142,17 @@ public class DetailContainerController : LayoutController
             return;
         }
 
-        // Exits on the first wrong digit; a match on all five slots leaves isEpual true.
+        // Exits on the first wrong digit; a match on all five slots leaves isEqual true.
         for (int i = 0; i <= answer.Length - 1; i++)
         {
             if (correctAnswer[i] == answer[i]) { continue; }
 
-            isEpual = false;
+            isEqual = false;
             break;
         }
 
         // 答えの確認
-        if (isEpual == false)
+        if (isEqual == false)
         {
             gameManager.ShowTapText("QuestFailure");
             // 初期化

@@ -15,7 +15,7 @@ public class DetailCounterDoorController : LayoutController
 	private int[] answer = new int[] {0, 1, 1, 1};
 	private int[] correctAnswer = new int[] {0, 4, 5, 3};
 
-	private bool isEpual = true;
+	private bool isEqual = true;
 
 	public DetailCounterDoorController()
 	{
@@ -81,7 +81,7 @@ public class DetailCounterDoorController : LayoutController
 			roomGO["Panel_" + n].GetComponent<SpriteRenderer>().sprite = atlasSprite.GetSprite("Room2CounterDoor_Panel_" + answer[n]);
 		}
 
-		isEpual = true;
+		isEqual = true;
 	}
 
 	void OnClickPanel(int buttonNumber)
@@ -118,17 +118,17 @@ public class DetailCounterDoorController : LayoutController
 		{
 			if(correctAnswer[n].Equals(answer[n]) == false)
 			{
-				// isEpual only returns to true in Reset, so a wrong check must be followed by
+				// isEqual only returns to true in Reset, so a wrong check must be followed by
 				// Reset.
-				isEpual = false;
+				isEqual = false;
 				break;
 			}
 		}
 
-		if(isEpual == false)
+		if(isEqual == false)
 		{
 			gameManager.ShowTapText("QuestFailure");
-			// After a failure, all panels go back to 1 and isEpual is cleared for the next try.
+			// After a failure, all panels go back to 1 and isEqual is cleared for the next try.
 			Reset();
 		}
 		else

@@ -16,7 +16,7 @@ public class DetailCounterDoorControllerST10 : LayoutController
 	private int[] answer = new int[] {0, 1, 1, 1, 1};
 	private int[] correctAnswer = new int[] {0, 4, 6, 2, 6};
 
-	private bool isEpual = true;
+	private bool isEqual = true;
 
 	public DetailCounterDoorControllerST10()
 	{
@@ -83,7 +83,7 @@ public class DetailCounterDoorControllerST10 : LayoutController
 			roomGO["Panel_" + n].GetComponent<SpriteRenderer>().sprite = atlasSprite.GetSprite("Room2CounterDoor_ST10Panel_" + answer[n]);
 		}
 
-		isEpual = true;
+		isEqual = true;
 	}
 
 	void OnClickPanel(int buttonNumber)
@@ -120,14 +120,14 @@ public class DetailCounterDoorControllerST10 : LayoutController
 		{
 			if(correctAnswer[n].Equals(answer[n]) == false)
 			{
-				// isEpual only returns to true in Reset, so a wrong check must be followed by
+				// isEqual only returns to true in Reset, so a wrong check must be followed by
 				// Reset.
-				isEpual = false;
+				isEqual = false;
 				break;
 			}
 		}
 
-		if(isEpual == false)
+		if(isEqual == false)
 		{
 			gameManager.ShowTapText("QuestFailure");
 			// After a failure, all four panels go back to 1 and the next try starts fresh.

@@ -31,7 +31,7 @@ public class DetailGateKeyController : LayoutController
     /// below 1.
     /// </summary>
     float[] markPosition = { 0, -40, 30, 100 };
-    bool isEpual = true;
+    bool isEqual = true;
 
 
     // 壁紙ロード
@@ -115,7 +115,7 @@ public class DetailGateKeyController : LayoutController
         }
 
         // エラーフラグ初期化.
-        isEpual = true;
+        isEqual = true;
     }
 
     // パネルを変更
@@ -154,12 +154,12 @@ public class DetailGateKeyController : LayoutController
         {
             if (correctAnswer[i] == answer[i]) { continue; }
 
-            isEpual = false;
+            isEqual = false;
             break;
         }
 
         // 答えの確認
-        if (isEpual == false)
+        if (isEqual == false)
         {
             // The failure text shows first, then Reset slides the marks back to -40.
             gameManager.ShowTapText("QuestFailure");

@@ -19,7 +19,7 @@ public class DetailMiniBoxController : LayoutController
 	/// <summary>
 	/// This is set false on the first mismatch and only set back to true by Reset.
 	/// </summary>
-	private bool isEpual = true;
+	private bool isEqual = true;
 
 	// レイアウトがロードされた時の処理
 	public override IEnumerator OnActiveLayout()
@@ -81,7 +81,7 @@ public class DetailMiniBoxController : LayoutController
 				= atlasSprite.GetSprite("Room5Box_Plate_" + i + "_" + answer[i]);
 		}
 
-		isEpual = true;
+		isEqual = true;
 	}
 
 	// ボタン名前：Panel を押した時の処理1
@@ -116,12 +116,12 @@ public class DetailMiniBoxController : LayoutController
 		{
 			if (!correctAnswer[count].Equals(answer[count]))
 			{
-				isEpual = false;
+				isEqual = false;
 				break;
 			}
 		}
 
-		if (!isEpual)
+		if (!isEqual)
 		{
 			gameManager.ShowTapText("QuestFailure");
 			// A wrong answer puts both panels back to 1 and redraws them.

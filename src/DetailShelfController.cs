@@ -25,7 +25,7 @@ public class DetailShelfController : LayoutController
     /// Plates 1 to 4 must show values 1, 4, 3 and 2.
     /// </summary>
     int[] correctAnswer = { 0, 1, 4, 3, 2 };
-    bool isEpual = true;
+    bool isEqual = true;
 
 
     // 壁紙ロード
@@ -107,7 +107,7 @@ public class DetailShelfController : LayoutController
         }
 
         // エラーフラグ初期化.
-        isEpual = true;
+        isEqual = true;
     }
 
     // パネルを変更
@@ -146,12 +146,12 @@ public class DetailShelfController : LayoutController
         {
             if (correctAnswer[i] == answer[i]) { continue; }
 
-            isEpual = false;
+            isEqual = false;
             break;
         }
 
         // 答えの確認
-        if (isEpual == false)
+        if (isEqual == false)
         {
             // After the failure text, Reset puts all plates back to value 1.
             gameManager.ShowTapText("QuestFailure");

@@ -22,7 +22,7 @@ public class DetailTempleController : LayoutController
     // 正解用の配列
     private int[] correctAnswer = new int[4] { 0, 2, 1, 3 };
     // 解答と正解テスト
-    private bool isEpual = true;
+    private bool isEqual = true;
 
     // レイアウト起動処理
     public override IEnumerator OnActiveLayout()
@@ -115,8 +115,8 @@ public class DetailTempleController : LayoutController
             roomGO["Arrow_" + i].GetComponent<SpriteRenderer>().sprite = atlasSprite.GetSprite(string.Empty);
         }
 
-        // isEpual only returns to true here, so each failed check lets the next one start fresh.
-        isEpual = true;
+        // isEqual only returns to true here, so each failed check lets the next one start fresh.
+        isEqual = true;
     }
 
     // ネコを押す
@@ -196,13 +196,13 @@ public class DetailTempleController : LayoutController
             if (correctAnswer[i].Equals(answer[i]) == false)
             {
                 // 不一致
-                isEpual = false;
+                isEqual = false;
                 break;
             }
         }
 
         // 一致しなかった場合
-        if (isEpual == false)
+        if (isEqual == false)
         {
             // 不正解
             gameManager.ShowTapText("QuestFailure");

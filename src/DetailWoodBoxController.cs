@@ -23,7 +23,7 @@ public class DetailWoodBoxController : LayoutController
     /// True until AnswerCheck hits a mismatch; Reset sets it back so a failed attempt does not
     /// carry into the next one.
     /// </summary>
-    bool isEpual = true;
+    bool isEqual = true;
 
 
     // 壁紙ロード
@@ -107,7 +107,7 @@ public class DetailWoodBoxController : LayoutController
         }
 
         // エラーフラグ初期化.
-        isEpual = true;
+        isEqual = true;
     }
 
     // パネルを変更
@@ -145,12 +145,12 @@ public class DetailWoodBoxController : LayoutController
         {
             if (correctAnswer[i] == answer[i]) { continue; }
 
-            isEpual = false;
+            isEqual = false;
             break;
         }
 
         // 答えの確認
-        if (isEpual == false)
+        if (isEqual == false)
         {
             gameManager.ShowTapText("QuestFailure");
             // 初期化
