@@ -10,11 +10,11 @@ public class ButtonAction : MonoBehaviour {
 	/// </summary>
 	private void Awake () {
 		if (actionType == 0) {
-			ActionType ();
+			SetPressAnimation ();
 		}
 	}
 
-	private void ActionType() {
+	private void SetPressAnimation() {
 		// Pressing shrinks the button by 10 scale units and releasing restores it, both over 0.2
 		// seconds.
 		float smallScale = scale - 10f;

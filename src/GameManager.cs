@@ -22,7 +22,7 @@ public class GameManager : LayoutController
     public TapTextSettingBase tapTextData;
     private TextMeshProUGUI tapTM;
     /// <summary>
-    /// Unused in the code shown.
+    /// Unused.
     /// </summary>
     static private Dictionary<string,int>eg;
     
@@ -33,7 +33,7 @@ public class GameManager : LayoutController
     /// Cool-down in seconds after a navigation button press, during which further presses are
     /// ignored.
     /// </summary>
-    private float pastTime = 0.7f;
+    private float coolDownTime = 0.7f;
     public int popItemNumber;
     public bool notShowPopup;
 
@@ -85,9 +85,9 @@ public class GameManager : LayoutController
     {
         // isPushReload is static, so the cool-down also holds across scenes until it runs out.
         if (isPushReload) {
-            pastTime -= Time.deltaTime;
-            if (pastTime < 0) {
-                pastTime = 0.7f;
+            coolDownTime -= Time.deltaTime;
+            if (coolDownTime < 0) {
+                coolDownTime = 0.7f;
                 isPushReload = false;
             }
         }
@@ -129,10 +129,10 @@ public class GameManager : LayoutController
         // The room is rebuilt only while the screen is black, so the swap is never visible.
         BlackOutController.ToBlack( () =>
         {
-            int childCountDetail = room.transform.childCount;
+            int childCountRoom = room.transform.childCount;
             // The child count is read once, and Destroy is deferred to the end of the frame, so
             // indices stay valid while looping.
-            for (int i = 0; i < childCountDetail; i++)
+            for (int i = 0; i < childCountRoom; i++)
             {
                 Transform child = room.transform.GetChild(i);
                 Destroy(child.gameObject);
@@ -402,19 +402,19 @@ public class GameManager : LayoutController
     }
     public void OpenPopupTutorial()
     {
-        GameObject  popupSynopsis = Instantiate(Resources.Load("Prefabs/Popup/Popup_Tutorial1")) as GameObject;
-        popupSynopsis.transform.SetParent (popup.transform, false);
+        GameObject  popupTutorial = Instantiate(Resources.Load("Prefabs/Popup/Popup_Tutorial1")) as GameObject;
+        popupTutorial.transform.SetParent (popup.transform, false);
     }
     public void StageClear()
     {
-        GameObject popupGetItem = Instantiate(Resources.Load("Prefabs/Clear")) as GameObject;
-        popupGetItem.transform.SetParent (popup.transform, false);
+        GameObject popupClear = Instantiate(Resources.Load("Prefabs/Clear")) as GameObject;
+        popupClear.transform.SetParent (popup.transform, false);
         showPopup = true;
     }
     public void HidePopup()
     {
-        int childCountDetail = popup.transform.childCount;
-        for (int i = 0; i < childCountDetail; i++)
+        int childCountPopup = popup.transform.childCount;
+        for (int i = 0; i < childCountPopup; i++)
         {
             Transform child = popup.transform.GetChild(i);
             Destroy(child.gameObject);

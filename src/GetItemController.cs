@@ -70,10 +70,10 @@ public class GetItemController : LayoutController
     {
         EventTrigger trigger = popupGO["Item"].AddComponent<EventTrigger>();
         trigger.triggers = new List<EventTrigger.Entry>();
-        EventTrigger.Entry entry1 = new EventTrigger.Entry();
-        entry1.eventID = EventTriggerType.PointerClick;
-        entry1.callback.AddListener((x) => OnClickEvent());
-        trigger.triggers.Add(entry1);
+        EventTrigger.Entry entry = new EventTrigger.Entry();
+        entry.eventID = EventTriggerType.PointerClick;
+        entry.callback.AddListener((x) => OnClickEvent());
+        trigger.triggers.Add(entry);
     }
 
     void OnClickEvent()

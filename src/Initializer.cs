@@ -40,8 +40,8 @@ public class Initializer : MonoBehaviour {
 		GameObject storySetting = new GameObject ("StorySetting");
 		storySetting.AddComponent<StorySetting>();
 		GameObject.DontDestroyOnLoad(storySetting);
-		GameObject BlackOut = (GameObject)Instantiate(Resources.Load("Prefabs/BlackOut")) as GameObject;
-		GameObject.DontDestroyOnLoad(BlackOut);
+		GameObject blackOut = (GameObject)Instantiate(Resources.Load("Prefabs/BlackOut")) as GameObject;
+		GameObject.DontDestroyOnLoad(blackOut);
 		Sound.Initialize();
 		isInitialized = true;
 		// This object is removed after setup; the persistent objects it created carry the

@@ -128,21 +128,21 @@ public class Room3Controller : LayoutController
 
 	void OnClickCactus()
 	{
-		Transform tempTram = commonGO["Cactus"].transform;
+		Transform cactusTransform = commonGO["Cactus"].transform;
 		// 動いている途中なら止めてから逆向きに動かす
-		tempTram.DOKill();
+		cactusTransform.DOKill();
 
 		if (!StageFlag.GetStageData("r3_CactusMove"))
 		{
 			// Z is kept so the cactus keeps its depth; opening takes 1s and closing takes 0.3s.
-			tempTram.DOLocalMove(new Vector3(0, 50, tempTram.localPosition.z), 1f);
+			cactusTransform.DOLocalMove(new Vector3(0, 50, cactusTransform.localPosition.z), 1f);
 			// The flag flips when the tween starts, not when it ends, so a quick second click
 			// stops the move and reverses it from where the cactus is.
 			StageFlag.SetStageData("r3_CactusMove", true);
 		}
 		else
 		{
-			tempTram.DOLocalMove(new Vector3(0, 0, tempTram.localPosition.z), 0.3f);
+			cactusTransform.DOLocalMove(new Vector3(0, 0, cactusTransform.localPosition.z), 0.3f);
 			StageFlag.SetStageData("r3_CactusMove", false);
 		}
     }
@@ -168,16 +168,16 @@ public class Room3Controller : LayoutController
 			}
 		}
 
-		Transform tempTram = commonGO["WarehouseDoor"].transform;
+		Transform warehouseDoorTransform = commonGO["WarehouseDoor"].transform;
 
         if (!StageFlag.GetStageData("r3_WarehouseDoorOpen"))
         {
-			tempTram.DOLocalMove(new Vector3(160, 0, tempTram.localPosition.z), 1f);
+			warehouseDoorTransform.DOLocalMove(new Vector3(160, 0, warehouseDoorTransform.localPosition.z), 1f);
 			StageFlag.SetStageData("r3_WarehouseDoorOpen", true);
 		}
 		else
 		{
-			tempTram.DOLocalMove(new Vector3(0, 0, tempTram.localPosition.z), 1f);
+			warehouseDoorTransform.DOLocalMove(new Vector3(0, 0, warehouseDoorTransform.localPosition.z), 1f);
 			StageFlag.SetStageData("r3_WarehouseDoorOpen", false);
 		}
     }

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Collections;
 
 /// <summary>
-/// Room 4 is a crossroads to rooms 3, 9, 10 and 5. The tabby cat's lines and the seagull depend on
+/// Room 4 is a crossroads to rooms 3, 9, 10 and 5. The spotted cat's lines and the seagull depend on
 /// the selected stage.
 /// </summary>
 public class Room4Controller : LayoutController
@@ -80,7 +80,7 @@ public class Room4Controller : LayoutController
 	// ステージ番号ごとにオブジェクトを変える
 	private void SetStageObject(int _stageNumber)
 	{
-		// Stage 3 hides the tabby cat. Only stage 12 switches the seagull on here, and other
+		// Stage 3 hides the spotted cat. Only stage 12 switches the seagull on here, and other
 		// stages leave it as it already is.
 		switch(_stageNumber)
 		{
@@ -223,23 +223,23 @@ public class Room4Controller : LayoutController
 		// not, MoveRight if so.
 		if (!StageFlag.GetStageData("r6_OnClickSeagull"))
 		{
-			StartAnimation1();
+			StartMoveLeftAnimation();
 		}
 		else
 		{
-			StartAnimation2();
+			StartMoveRightAnimation();
 		}
 	}
 
 	// 左に動くアニメーション
-	private void StartAnimation1()
+	private void StartMoveLeftAnimation()
 	{
 		// Trigger names must match parameters in the seagull's Animator Controller.
 		seagullAnimation.SetTrigger("MoveLeft");
 	}
 
 	// 右に動くアニメーション
-	private void StartAnimation2()
+	private void StartMoveRightAnimation()
 	{
 		seagullAnimation.SetTrigger("MoveRight");
 	}

@@ -161,17 +161,17 @@ public class Room5Controller : LayoutController
 	private void OnClickClotheRed()
 	{
 		// 赤い服動く
-		Transform TF1 = commonGO["ClotheRed"].transform;
+		Transform clotheRedTransform = commonGO["ClotheRed"].transform;
 		if(!StageFlag.GetStageData("r5_ClotheRedMove"))
 		{
 			// The clothes rise 50 units in 1 s and drop back in 0.3 s, keeping z. The flag flips
 			// at once, so a tap during the tween sends them the other way.
-			TF1.DOLocalMove(new Vector3(0, 50, TF1.localPosition.z), 1.0f);
+			clotheRedTransform.DOLocalMove(new Vector3(0, 50, clotheRedTransform.localPosition.z), 1.0f);
 			StageFlag.SetStageData("r5_ClotheRedMove", true);
 		}
 		else
 		{
-			TF1.DOLocalMove(new Vector3(0, 0, TF1.localPosition.z), 0.3f);
+			clotheRedTransform.DOLocalMove(new Vector3(0, 0, clotheRedTransform.localPosition.z), 0.3f);
 			StageFlag.SetStageData("r5_ClotheRedMove", false);
 		}
 	}

@@ -233,7 +233,7 @@ public class Room7Controller : LayoutController
             commonGO["TrashBoxLid"].transform.localEulerAngles = new Vector3(0, 0, 0);
 
             // にゃ虎猫アクティブの場合
-            if (stageGO["CyatoraCat"].gameObject.activeSelf == true)
+            if (stageGO["CyatoraCat"].activeSelf == true)
             {
                 // The cat is moved only while active, keeping it in step with the lid; an inactive
                 // cat keeps its position.
@@ -249,7 +249,7 @@ public class Room7Controller : LayoutController
             commonGO["TrashBoxLid"].transform.localEulerAngles = new Vector3(0, 0, -15f);
 
             // にゃ虎猫アクティブの場合
-            if (stageGO["CyatoraCat"].gameObject.activeSelf == true)
+            if (stageGO["CyatoraCat"].activeSelf == true)
             {
                 stageGO["CyatoraCat"].transform.localPosition = new Vector3(0, 0, stageGO["CyatoraCat"].transform.localPosition.z);
             }
@@ -311,7 +311,7 @@ public class Room7Controller : LayoutController
         // Trans取得
         Transform trashBoxLid = commonGO["TrashBoxLid"].transform;
         // Trans取得
-        Transform cyatoraLid = stageGO["CyatoraCat"].transform;
+        Transform cyatoraCat = stageGO["CyatoraCat"].transform;
 
         // フタを開いた状態フラグが立っていない場合
         if (StageFlag.GetStageData("r7_LidMove") == false)
@@ -323,9 +323,9 @@ public class Room7Controller : LayoutController
             trashBoxLid.DORotate(new Vector3(0, 0, -15f), 0.5f);
 
             // にゃ虎猫アクティブの場合
-            if (cyatoraLid.gameObject.activeSelf == true)
+            if (cyatoraCat.gameObject.activeSelf == true)
             {
-                cyatoraLid.DOLocalMove(new Vector3(0, 0, cyatoraLid.localPosition.z), 0.5f);
+                cyatoraCat.DOLocalMove(new Vector3(0, 0, cyatoraCat.localPosition.z), 0.5f);
             }
 
             // フラグを立てる
@@ -340,9 +340,9 @@ public class Room7Controller : LayoutController
             trashBoxLid.DORotate(new Vector3(0, 0, 0), 0.3f);
 
             // にゃ虎猫アクティブの場合
-            if (cyatoraLid.gameObject.activeSelf == true)
+            if (cyatoraCat.gameObject.activeSelf == true)
             {
-                cyatoraLid.DOLocalMove(new Vector3(0, -80, cyatoraLid.localPosition.z), 0.3f);
+                cyatoraCat.DOLocalMove(new Vector3(0, -80, cyatoraCat.localPosition.z), 0.3f);
             }
 
             // フラグを下ろす

@@ -398,10 +398,10 @@ public class TapTextSetting : MonoBehaviour
         // touching the entry stored in the table. Its characterID and face are never assigned in
         // this method and stay null. A field added to TapTextSettingBase must be copied in both
         // branches below, or it comes back with its default value.
-        TapTextSettingBase definitionCategory = new TapTextSettingBase();
+        TapTextSettingBase tapTextData = new TapTextSettingBase();
 
         //　値を上書き指定
-        definitionCategory.id = textID;
+        tapTextData.id = textID;
 
         // Only the exact, case-sensitive value "Japanese" selects the Japanese table. Every other
         // value, including null, takes the overseas branch. The string equality operator does not
@@ -413,36 +413,36 @@ public class TapTextSetting : MonoBehaviour
             // ends the call with an exception rather than returning a blank entry. Keys are
             // matched with the default ordinal, case-sensitive comparer, so "KeyGet_r1" does not
             // find "KeyGet_R1".
-            definitionCategory.roomNumber = tapTextSetting[textID].roomNumber;
+            tapTextData.roomNumber = tapTextSetting[textID].roomNumber;
             // roomNumber 0 marks the two meta entries for a right or wrong answer. Rooms 1 to 12
             // follow the section headers in the table, and several rooms reuse similar texts under
             // different keys, such as "WarehouseKeyUseBefore" and "Gate".
-            definitionCategory.text = tapTextSetting[textID].text;
+            tapTextData.text = tapTextSetting[textID].text;
             // Every entry in the Japanese table sets se, using string.Empty when no sound plays,
             // so the copied value is never null for that table. Other values are sound effect
             // names passed on unchanged.
-            definitionCategory.se = tapTextSetting[textID].se;
+            tapTextData.se = tapTextSetting[textID].se;
             // Entries that set continuation to true are each followed in the table by a key with
             // the same stem plus "_Continuation1", "_Continuation2" and so on. The last key of a
             // chain leaves continuation unset, so it reads false. Example: "CyatoraCat_ST10" is
             // followed by "CyatoraCat_ST10_Continuation1" and then
             // "CyatoraCat_ST10_Continuation2", where the chain ends.
-            definitionCategory.continuation = tapTextSetting[textID].continuation;
+            tapTextData.continuation = tapTextSetting[textID].continuation;
         }
         else
         {
             // The same textID is looked up here. Every key that callers pass while the language is
             // not "Japanese" must exist in the overseas table with the same spelling, or this line
             // throws.
-            definitionCategory.roomNumber = tapTextSetting_Overseas[textID].roomNumber;
-            definitionCategory.text = tapTextSetting_Overseas[textID].text;
-            definitionCategory.se = tapTextSetting_Overseas[textID].se;
-            definitionCategory.continuation = tapTextSetting_Overseas[textID].continuation;
+            tapTextData.roomNumber = tapTextSetting_Overseas[textID].roomNumber;
+            tapTextData.text = tapTextSetting_Overseas[textID].text;
+            tapTextData.se = tapTextSetting_Overseas[textID].se;
+            tapTextData.continuation = tapTextSetting_Overseas[textID].continuation;
         }
 
         // The returned id is always the requested key, never read from the table, because no table
         // entry sets id.
-        return definitionCategory;
+        return tapTextData;
     }
 }
 
