@@ -166,9 +166,9 @@ public class MangaSceneManager : LayoutController
             GO["ButtonReturn"].SetActive(true);
         }
         
-        // 7 matches endingMax. On the last ending page the return button is hidden and the end
-        // buttons appear after 1 second; ButtonNext stays and leads to the clear screen.
-        if (status == "Ending" && clickCount == 7) {
+        // On the last ending page the return button is hidden and the end buttons appear after
+        // 1 second; ButtonNext stays and leads to the clear screen.
+        if (status == "Ending" && clickCount == endingMax) {
             GO["ButtonReturn"].SetActive(false);
 
             // Invoke uses the method name as a string, so renaming StartAnimation breaks this call

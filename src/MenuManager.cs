@@ -107,14 +107,14 @@ public class MenuManager : LayoutController {
 	}
 
 	public void OnClickButtonTop () {
-		Sound.PlaySE ("pyoko");;
+		Sound.PlaySE ("pyoko");
 		// Zero makes the story screen fall back to the latest stage on its next load.
 		UserData.selectStage = 0;
 		ChangeScene ("StoryScene");
 	}
 
 	public void OnClickButtonStageSelect () {
-		Sound.PlaySE ("pyoko");;
+		Sound.PlaySE ("pyoko");
 		ChangeScene ("StageSelectScene");
 	}
 

@@ -502,8 +502,8 @@ public class Room8Controller : LayoutController
     void KomainuMoveAnimation()
     {
         Transform komainu = commonGO["Komainu"].transform;
-        komainu.DOLocalMove(new Vector3(komainu.transform.localPosition.x, 70f,
-            komainu.transform.localPosition.z), 1, false);
+        komainu.DOLocalMove(new Vector3(komainu.localPosition.x, 70f,
+            komainu.localPosition.z), 1, false);
         Sound.PlaySE("classroom-door", 1f);
         Invoke("WaruCatAnimation", 1.5f);
     }

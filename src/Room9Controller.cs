@@ -139,10 +139,9 @@ public class Room9Controller : LayoutController
         StageFlag.SetStageData("r9_ToiletDoorOpen",false);
         StageFlag.SetStageData("r9_LidOpen", false);
         StageFlag.SetStageData("r9_ToPutOutWater",false);
-        StageFlag.SetStageData("r9_ToPutOutWater", false);
 
         // SetStageObject runs first so the flag pass can override stage defaults, such as hiding
-        // the stage 13 name plate while the door is open.
+        // the stage 11 fishing rod once it has been taken.
         SetStageObject(UserData.selectStage);
 
         ChangeImagesByFlag();

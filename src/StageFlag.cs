@@ -188,8 +188,7 @@ public class StageFlag : MonoBehaviour
 	{
 		// Throws KeyNotFoundException for a name that was never listed or set. Guard with
 		// ContainsKey if a caller cannot be sure the name exists.
-		bool _m_flag = stageData [_name];
-		return _m_flag;
+		return stageData [_name];
 	}
 
 	public static void ResetStageData ()

@@ -58,20 +58,19 @@ public class StageSelectManager : LayoutController {
 	private void SetList(){
 		// Old rows are destroyed before rebuilding, so repeated page turns do not stack rows.
 		DeleteList ();
-		Dictionary<int, StageSettingBase> StageData = new Dictionary<int, StageSettingBase> ();
-		StageData = stageSetting.GetStageDataList (page);
+		Dictionary<int, StageSettingBase> stageData = stageSetting.GetStageDataList (page);
 
 		GameObject listBase = GO ["ListBase"];
 		GameObject listParent = GO ["ListParent"];
 		// The template row stays hidden and is only cloned.
 		listBase.SetActive (false);
 		int i = 0;
-		foreach (KeyValuePair<int, StageSettingBase> KV in StageData) {
+		foreach (KeyValuePair<int, StageSettingBase> KV in stageData) {
 			GameObject listObject = Instantiate (listBase);
 			listObject.transform.SetParent (listParent.transform, false);
 			listObject.SetActive (true);
 			// Rows step down 175 units from y=400, so the fifth row (i=4) sits at y=-300.
-			listObject.transform.localPosition = new Vector3 (0f, 400f - (float)i * 175f, listObject.transform.localPosition.z);
+			listObject.transform.localPosition = new Vector3 (0f, 400f - i * 175f, listObject.transform.localPosition.z);
 			listObject.name = "Stage_" + KV.Key;
 			listObject.transform.Find ("ListNumber").GetComponent<TextMeshProUGUI> ().text = "おねがい " + KV.Key;
 			// Only stages up to the latest reached number get their name and a click handler;
@@ -111,7 +110,6 @@ public class StageSelectManager : LayoutController {
 
 	private void DeleteList(){
 		Transform parent = GO ["ListParent"].transform;
-		int count = parent.childCount;
 		foreach(Transform child in parent){
 			Destroy( child.gameObject );
 		}

@@ -669,14 +669,8 @@ public class StageSetting : MonoBehaviour
     {
         int answer;
 
-        Dictionary<int, StageSettingBase> originalNameList = new Dictionary<int, StageSettingBase>();
         // The page count is always taken from the Japanese table, whatever the current language.
-        foreach (var pair in StageSetting.stageSetting)
-        {
-            originalNameList[pair.Key] = pair.Value;
-        }
-        
-        int count = originalNameList.Count;
+        int count = stageSetting.Count;
 
         // Ceiling division so a partial last page still counts. For example, 15 stages with
         // maxList of 6 gives 15 / 6 = 2, plus 1 for the remainder, so 3 pages. With maxList of 5

@@ -331,8 +331,7 @@ public class StorySetting : MonoBehaviour
         // 15 are valid; callers must range-check before calling. The returned dictionary is the
         // shared static one, not a copy, so any caller that adds, removes or edits lines changes
         // them for every later reader.
-        Dictionary<int, string> story = storySetting[_stageNumber];
-        return story;
+        return storySetting[_stageNumber];
     }
 
     /// ストーリー立ち絵設定を取得
@@ -344,8 +343,7 @@ public class StorySetting : MonoBehaviour
         // is the shared static dictionary, so callers must treat it as read-only. Its line keys
         // match the ones from GetStoryData for the same stage, so the two can be walked together
         // by line number.
-        Dictionary<int, string> story = faceSetting[_stageNumber];
-        return story;
+        return faceSetting[_stageNumber];
     }
 }
 

@@ -69,11 +69,10 @@ public class UserData : MonoBehaviour
     /// </summary>
     /// <param name="key">フラグ名</param>
     /// <returns>フラグの状態</returns>
-    private static bool GetBool(string key, bool defalutValue)
+    private static bool GetBool(string key, bool defaultValue)
     {
         // 1==true、それ以外==false
-        int val = PlayerPrefs.GetInt(key, (defalutValue ? 1 : 0));
-        return val == 1;
+        return PlayerPrefs.GetInt(key, (defaultValue ? 1 : 0)) == 1;
     }
     /// <summary>
     /// キーを指定して値(bool)を保存
