@@ -22,7 +22,7 @@ public class DetailAirshipController : LayoutController
 
 		gameManager = GameObject.Find("GameManager").GetComponent<GameManager>();
 
-		// An empty string is passed, as in the other close-ups, for no arrows.
+		// An empty string shows only the down arrow, as in the other close-ups.
 		gameManager.SetArrow(string.Empty);
 
 		// 「バツ」ボタンを押した時の動き

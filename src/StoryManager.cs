@@ -109,8 +109,8 @@ public class StoryManager : LayoutController {
 	}
 
 	public void StoryStart () {
-		// Story lines are indexed from 1, so the last index is Count - 1; with 4 entries the lines
-		// run 1..3.
+		// Story lines are indexed from 1 to Count; storyMaxCount (Count - 1) is the last line a tap
+		// still moves on from, so with 4 entries the lines run 1..4.
 		nowLine = 1;
 		if (UserData.isOldStage) {
 			storyData = storySetting.GetStoryData (UserData.selectStage);
